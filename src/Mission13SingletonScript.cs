@@ -1,0 +1,97 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Mission 13 controller: the opponent gets faster each time the player scores.
+/// </summary>
+public class Mission13SingletonScript : MonoBehaviour {
+	
+	public static Mission13SingletonScript MissionSing;
+	public int difficulty;
+	bool  neverdone;
+	public bool returningAwards;
+	
+	bool gameWon;
+	bool insideGame;
+	
+	
+	void Awake()
+	{
+		MissionSing = this;
+		neverdone = false;
+		returningAwards = false;
+		gameWon = false;
+		insideGame = false;
+	}
+	
+	void  OnLevelWasLoaded(int level)
+	{
+		if (level == 4) {
+			neverdone = true;
+			insideGame = true;
+		}
+		if (level == 3) {
+			insideGame = false;
+			returningAwards = true;
+		}
+	}
+	void Update()
+	{
+		if (neverdone == true) {
+			// Targets 4, 6 and 8 by difficulty; hard also lowers diffX to 1.
+			if (difficulty == 1){
+				AI.instance.AIAttackSpeed = 16;
+				AI.instance.AIDefendSpeed = 8;
+				AI.instance.RecoilTime = 0.5f;
+				AI.instance.diffX = 4;
+				SpaceScoreP1Script.tableSP1.sXore = 4;
+				SpaceScoreAIScript.tableSP2.sXore = 4;
+			} else if (difficulty == 2){
+				AI.instance.AIAttackSpeed = 20;
+				AI.instance.AIDefendSpeed = 8;
+				AI.instance.RecoilTime = 0.4f;
+				AI.instance.diffX = 3;
+				SpaceScoreP1Script.tableSP1.sXore = 6;
+				SpaceScoreAIScript.tableSP2.sXore = 6;
+			} else if (difficulty == 3){ 
+				AI.instance.AIAttackSpeed = 24;
+				AI.instance.AIDefendSpeed = 10;
+				AI.instance.RecoilTime = 0.3f;
+				AI.instance.diffX = 1;
+				SpaceScoreP1Script.tableSP1.sXore = 8;
+				SpaceScoreAIScript.tableSP2.sXore = 8;
+			}
+			// Sets the computer-side goal to level 13, which adds one to attack and defence speed
+			// per player goal.
+			SpaceScoreAIScript.tableSP2.Gamelevel = 13;
+			SpaceScoreP1Script.tableSP1.EnemyName = "Mercury";
+			SpaceScoreP1Script.tableSP1.SetScore();
+			neverdone = false;
+		}
+		
+		// Win is latched while in the match; a later drop in score1 does not undo it.
+		if (insideGame == true && SpaceScoreAIScript.tableSP2.score1 >= SpaceScoreAIScript.tableSP2.sXore) {
+			gameWon = true;
+		}
+		
+		// On return to scene 3 the reward equals difficulty (1 to 3), then this object destroys
+		// itself.
+		if (returningAwards == true) {
+			if (gameWon == true){
+				RatingsScript.rates.missionWon = 13;
+				if (difficulty == 3){
+					RatingsScript.rates.theReward = 3;
+				} else if (difficulty == 2){
+					RatingsScript.rates.theReward = 2;
+				} else if (difficulty == 1){
+					RatingsScript.rates.theReward = 1;
+				}
+				RatingsScript.rates.changesMade = true;
+			}
+
+			EventChoiceButtons.instance.space();
+			returningAwards = false;
+			Destroy(gameObject);
+		}
+	}
+}
