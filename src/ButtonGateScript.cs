@@ -8,14 +8,14 @@ public class ButtonGateScript : MonoBehaviour {
  void OnTriggerEnter (Collider collision){
   if (collision.gameObject.tag == "Puck") {
    // The button is chosen by its object name, so renaming the object stops it from working.
-   if (transform.name == "MechButton1"){ if (!GateControlScript.GateControl.Button1Activated){
-   GateControlScript.GateControl.Button1Activated = true;
-   GateControlScript.GateControl.TheButtons();
+   if (transform.name == "MechButton1"){ if (!GateControlScriptSingle.GateControl.Button1Activated){
+   GateControlScriptSingle.GateControl.Button1Activated = true;
+   GateControlScriptSingle.GateControl.TheButtons();
      }
     } 
-   else if (transform.name == "MechButton2"){ if (!GateControlScript.GateControl.Button2Activated){
-   GateControlScript.GateControl.Button2Activated = true;
-   GateControlScript.GateControl.TheButtons();
+   else if (transform.name == "MechButton2"){ if (!GateControlScriptSingle.GateControl.Button2Activated){
+   GateControlScriptSingle.GateControl.Button2Activated = true;
+   GateControlScriptSingle.GateControl.TheButtons();
    }
   }
  }

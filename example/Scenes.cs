@@ -1,0 +1,186 @@
+// The host's part: builds each scene's objects in code, as the engine would load them from the
+// scene files, with just the objects, names, tags and Inspector fields that the scripts use.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+public static class Scenes {
+	static readonly List<GameObject> built = new List<GameObject>();
+	static readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
+
+	public static void Register() {
+		Scene(0, "menu", Menu);
+		Scene(1, "quickmatch", QuickMatch);
+	}
+
+	static void Scene(int index, string name, Action build) {
+		Engine.AddScene(index, name, () => {
+			built.Clear();
+			assets.Clear();
+			build();
+			foreach (MonoBehaviour script in built.SelectMany(o => o.GetComponents<MonoBehaviour>()).ToArray())
+				Wire(script);
+		});
+	}
+
+	/// <summary>A new object of the scene, placed under parent if one is given.</summary>
+	public static GameObject Obj(string name, string tag = "Untagged", GameObject parent = null, bool active = true) {
+		if (built.Any(o => o.name == name))
+			throw new InvalidOperationException("Two objects named " + name);
+		GameObject o = new GameObject(name) { tag = tag };
+		if (parent != null)
+			o.transform.parent = parent.transform;
+		o.SetActive(active);
+		built.Add(o);
+		return o;
+	}
+
+	/// <summary>The scene's object of that name, active or not, made if the scene has none.</summary>
+	public static GameObject Get(string name) => built.FirstOrDefault(o => o.name == name) ?? Obj(name);
+
+	static T Asset<T>(string name) where T : Object {
+		if (!assets.TryGetValue(typeof(T).Name + name, out Object a))
+			assets[typeof(T).Name + name] = a = (Object)Activator.CreateInstance(typeof(T), name);
+		return (T)a;
+	}
+
+	public static Material Mat(string name) => Asset<Material>(name);
+
+	/// <summary>Adds a script and sets the Inspector fields given as name, value pairs.</summary>
+	public static T Add<T>(GameObject o, params object[] fields) where T : MonoBehaviour, new() {
+		T script = o.AddComponent<T>();
+		for (int i = 0; i < fields.Length; i += 2) {
+			FieldInfo f = typeof(T).GetField((string)fields[i]);
+			object value = fields[i + 1];
+			f.SetValue(script, value is string s && f.FieldType != typeof(string) ? Get(s) : value);
+		}
+		return script;
+	}
+
+	/// <summary>
+	/// Fills the public fields still empty: objects by the field's name, assets of that name, and
+	/// engine parts on the object of that name.
+	/// </summary>
+	static void Wire(MonoBehaviour script) {
+		foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)) {
+			if (f.GetValue(script) != null)
+				continue;
+			Type t = f.FieldType;
+			if (t == typeof(GameObject))
+				f.SetValue(script, Get(f.Name));
+			else if (t == typeof(Material) || t == typeof(Sprite) || t == typeof(AudioClip))
+				f.SetValue(script, assets.TryGetValue(t.Name + f.Name, out Object a) ? a : assets[t.Name + f.Name] = (Object)Activator.CreateInstance(t, f.Name));
+			else if (typeof(Component).IsAssignableFrom(t) && t.Assembly == typeof(GameObject).Assembly)
+				f.SetValue(script, typeof(GameObject).GetMethod("GetComponent").MakeGenericMethod(t).Invoke(Get(f.Name), null));
+		}
+	}
+
+	static void Menu() {
+		GameObject table = Obj("TableSingleton");
+		Add<TableSingleton>(table, "tablechoice", 1, "typechoice", 1);
+		Add<VolumeSingleton>(Obj("VolumeSingleton"), "volumelevel", 1f, "Goalcount", 7f, "VibrationSend", 1);
+		Add<GoogleMobileAdsScript>(Obj("GoogleMobileAdsScript"), "adUnitId", "interstitial");
+		Add<MenuScript>(Obj("MenuScript"));
+		foreach (string marker in new[] { "EasySingleton", "NormalSingleton", "HardSingleton" })
+			Obj(marker, "Singleton");
+		Add<VeryHardSingleton>(Obj("VeryHardSingleton", "Singleton"));
+		Add<TwoPlayers>(Obj("TwoPlayers", "Singleton"));
+		Obj("MainCamera", "MainCamera");
+	}
+
+	static void QuickMatch() {
+		for (int i = 1; i <= 8; i++)
+			Obj("table" + i);
+		Obj("FieldBoard");
+		Obj("Striker1", "Player1").transform.position = new Vector3(0, 1, -8);
+		GameObject puck = Obj("Puck1", "Puck");
+		Obj("AIDragger").transform.position = new Vector3(0, 1, 9);
+		Add<AI>(Obj("Striker2", "Player2"), "thePuck", "Puck1", "theAI", "AIDragger", "AIAttackSpeed", 16f, "AIDefendSpeed", 8f, "RecoilTime", 0.5f);
+		Add<PuckSound>(puck, "paddleSounds", Clips("paddle"), "wallSounds", Clips("wall"));
+		Obj("Striker1Soccer", "Player1", active: false).renderer.materials = new Material[2];
+		Obj("AIDraggerSoccer", active: false).transform.position = new Vector3(0, 1, 9);
+		Obj("Puck1Soccer", "Puck", active: false);
+		GameObject soccerStriker = Obj("Striker2Soccer", "Player2");
+		soccerStriker.renderer.materials = new Material[2];
+		Add<AIsoccer>(soccerStriker, "thePuck", "Puck1Soccer", "theAI", "AIDraggerSoccer", "Soccer2striker", "Striker2Soccer", "AIAttackSpeed", 16f, "AIDefendSpeed", 8f, "RecoilTime", 0.5f);
+		Add<SoccerTableSettings>(Obj("SoccerTableSettings"), "SoccerStriker1", "Striker1Soccer", "SoccerStriker2", "Striker2Soccer", "SoccerAIDragger", "AIDraggerSoccer", "SoccerPuck", "Puck1Soccer", "Table6Options", Obj("Table6Options", active: false), "LightSwitch", Obj("Table6LightSwitch", active: false));
+		Add<SoccerLightsSingle>(Get("Table6Options"), "StrikerP1", "Striker1Soccer", "StrikerP2", "Striker2Soccer", "LightSwitch", "Table6LightSwitch");
+		foreach (string name in new[] { "Score1", "ScoreAI", "P1Score", "P2Score", "winText", "letters", "CamButton" })
+			Obj(name);
+		GameObject gameOver = Obj("GameOverscreen", active: false);
+		Add<Regame>(Obj("RegameButton", parent: gameOver));
+		Add<QuitScript>(Obj("QuitButton", parent: gameOver));
+		Add<goalScriptP1>(Obj("GoalP1", "GoalHitbox1"), "puck", "Puck1", "SoccerPuck", "Puck1Soccer", "p2Score", "P2Score");
+		Add<goalScriptP2>(Obj("GoalP2", "GoalHitbox2"), "puck", "Puck1", "SoccerPuck", "Puck1Soccer", "p1Score", "P1Score");
+		Add<GoalAnimation>(Obj("GoalAnimation")).transform.position = new Vector3(3f, 0.5f, 0);
+		GameObject addon7 = Obj("Table7Addon");
+		Add<LedScript>(addon7, "Leds", new[] { Obj("Led1", parent: addon7), Obj("Led2", parent: addon7) });
+		Obj("Table8Addon");
+		Add<LightsCode>(Obj("LightsCode"), "OptionTool", Obj("OptionTool", active: false), "Tab5", "table5");
+		Get("table5").renderer.materials = new[] { Mat("MatTab5"), Mat("MatTab5") };
+		Items(puck);
+		GameObject camera = Obj("Main Camera", "MainCamera");
+		camera.transform.position = new Vector3(0, 21, 0);
+		Add<SingleDrag>(camera);
+		Add<MultiDrag>(camera).enabled = false;
+		Add<CamScript>(Get("CamButton"));
+		GameObject pauseMenu = Obj("PauseMenu");
+		Add<PauseScript>(Obj("PauseButton"), "PauseMenu", pauseMenu);
+		Add<ResumeScript>(Obj("ResumeButton", parent: pauseMenu), "PauseMenu", pauseMenu);
+		Add<RestartScript>(Obj("RestartButton", parent: pauseMenu), "PauseMenu", pauseMenu);
+		Add<QuitScript>(Obj("QuitMatchButton", parent: pauseMenu));
+	}
+
+	/// <summary>The gate at each end with its two buttons; buttons 1 and 2 run the first gate, 3 and 4 the second.</summary>
+	static void Gates<TFirstButtons>(GameObject gate1, GameObject gate2) where TFirstButtons : MonoBehaviour, new() {
+		for (int i = 1; i <= 2; i++) {
+			Add<TFirstButtons>(Obj("MechButton" + i, parent: gate1));
+			Add<ButtonGateScript2>(Obj("MechButton" + (i + 2), parent: gate2));
+		}
+		Add<GateControlScriptSingle>(gate1, "GateButton1", "MechButton1", "GateButton2", "MechButton2");
+		Add<GateControlScriptSingle2>(gate2, "GatePart1", "Gate2Part1", "GatePart2", "Gate2Part2", "GateButton1", "MechButton3", "GateButton2", "MechButton4");
+	}
+
+	static AudioClip[] Clips(string name) => Enumerable.Range(1, 8).Select(i => new AudioClip(name + i)).ToArray();
+
+	/// <summary>The field items of the quick match, each off until its type is chosen.</summary>
+	static void Items(GameObject puck) {
+		GameObject Item(string name) => Obj(name, active: false);
+		Add<PropellerScript>(Item("Propeller1"));
+		Add<PropellerScript>(Item("Propeller2"));
+		Item("Barrier1");
+		Item("Barrier2");
+		Add<SpeederScript>(Item("Speeder1"));
+		Add<SpeederScript>(Item("Speeder2"));
+		Add<SlowerScript>(Item("Slower1"));
+		Add<SlowerScript>(Item("Slower2"));
+		Item("BarrierMoving");
+		Add<BarrierMoving>(Item("BarrierDragger"), "BarrierM", "BarrierDragger");
+		Item("BarrierMovingB");
+		Add<BarrierMovingB>(Item("BarrierDraggerB"), "BarrierMB", "BarrierDraggerB");
+		Add<WhirlPoolScript>(Item("Whirlpool"));
+		Item("Blocks1");
+		Item("Blocks2");
+		Add<TeleporterScript>(Item("TeleporterM1"));
+		Add<TeleporterScript>(Item("TeleporterM2"));
+		Add<TeleporterScript2>(Item("TeleporterS1"));
+		Add<TeleporterScript2>(Item("TeleporterS2"));
+		Add<TeleporterScript2b>(Item("TeleporterS3"));
+		Add<TeleporterScript2b>(Item("TeleporterS4"));
+		Add<MultiPuckScript>(Item("MultiPuckScriptHolder"), "Puck", puck);
+		foreach (string blocks in new[] { "ArkaBlocks1", "ArkaBlocks2" }) {
+			GameObject parent = Item(blocks);
+			for (int i = 1; i <= 12; i++)
+				Add<BlockScript>(Obj(blocks + "Block" + i, parent: parent));
+		}
+		Add<BlockSound>(Obj("BlockSound"));
+		Item("GoalBlock1");
+		Item("GoalBlock2");
+		Gates<ButtonGateScript>(Item("Gate1"), Item("Gate2"));
+		Add<MovingScript>(Item("GoalTeleporter"), "MovingMech1", "MovingGoalBar1", "MovingMech2", "MovingGoalBar2");
+		Add<ExtraItemEnabler>(Obj("ExtraItemEnabler"), "Puck", puck);
+	}
+}
