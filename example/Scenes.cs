@@ -102,7 +102,7 @@ public static class Scenes {
 		Add<PuckSound>(puck, "paddleSounds", Clips("paddle"), "wallSounds", Clips("wall"));
 		Obj("Striker1Soccer", "Player1", active: false).renderer.materials = new Material[2];
 		Obj("AIDraggerSoccer", active: false).transform.position = new Vector3(0, 1, 9);
-		Obj("Puck1Soccer", "Puck", active: false);
+		Add<PuckSoccerSound>(Obj("Puck1Soccer", "Puck", active: false));
 		GameObject soccerStriker = Obj("Striker2Soccer", "Player2");
 		soccerStriker.renderer.materials = new Material[2];
 		Add<AIsoccer>(soccerStriker, "thePuck", "Puck1Soccer", "theAI", "AIDraggerSoccer", "Soccer2striker", "Striker2Soccer", "AIAttackSpeed", 16f, "AIDefendSpeed", 8f, "RecoilTime", 0.5f);
