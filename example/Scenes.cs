@@ -107,6 +107,8 @@ public static class Scenes {
 		soccerStriker.renderer.materials = new Material[2];
 		Add<AIsoccer>(soccerStriker, "thePuck", "Puck1Soccer", "theAI", "AIDraggerSoccer", "Soccer2striker", "Striker2Soccer", "AIAttackSpeed", 16f, "AIDefendSpeed", 8f, "RecoilTime", 0.5f);
 		Add<SoccerTableSettings>(Obj("SoccerTableSettings"), "SoccerStriker1", "Striker1Soccer", "SoccerStriker2", "Striker2Soccer", "SoccerAIDragger", "AIDraggerSoccer", "SoccerPuck", "Puck1Soccer", "Table6Options", Obj("Table6Options", active: false), "LightSwitch", Obj("Table6LightSwitch", active: false));
+		foreach (string name in new[] { "Spotlight1", "Spotlight2", "Spotlight3", "Spotlight4", "ColorChoice", "GlowA2", "GlowB2" })
+			Obj(name, active: false);
 		Add<SoccerLightsSingle>(Get("Table6Options"), "StrikerP1", "Striker1Soccer", "StrikerP2", "Striker2Soccer", "LightSwitch", "Table6LightSwitch");
 		foreach (string name in new[] { "Score1", "ScoreAI", "P1Score", "P2Score", "winText", "letters", "CamButton" })
 			Obj(name);
@@ -119,8 +121,11 @@ public static class Scenes {
 		GameObject addon7 = Obj("Table7Addon");
 		Add<LedScript>(addon7, "Leds", new[] { Obj("Led1", parent: addon7), Obj("Led2", parent: addon7) });
 		Obj("Table8Addon");
-		Add<LightsCode>(Obj("LightsCode"), "OptionTool", Obj("OptionTool", active: false), "Tab5", "table5");
-		Get("table5").renderer.materials = new[] { Mat("MatTab5"), Mat("MatTab5") };
+		GameObject optionTool = Obj("OptionTool", active: false);
+		foreach (string name in new[] { "LightSwitch", "RedLight", "CyanLight", "GreenLight" })
+			Obj(name, parent: optionTool, active: false);
+		Add<LightsCode>(Obj("LightsCode"), "OptionTool", optionTool, "Tab5", "table5", "NeonRed", new Color(1, 0, 0), "NeonCyan", new Color(0, 1, 1), "NeonLime", new Color(0.5f, 1, 0));
+		Get("table5").renderer.materials = new[] { Mat("MatTab4"), Mat("MatTab5") };
 		Items(puck);
 		GameObject camera = Obj("Main Camera", "MainCamera");
 		camera.transform.position = new Vector3(0, 21, 0);
