@@ -14,6 +14,9 @@ public static class Scenes {
 	public static void Register() {
 		Scene(0, "menu", Menu);
 		Scene(1, "quickmatch", QuickMatch);
+		Scene(2, "tournexpansion", Egypt);
+		Scene(3, "events", Events);
+		Scene(8, "options", Options);
 	}
 
 	static void Scene(int index, string name, Action build) {
@@ -127,6 +130,11 @@ public static class Scenes {
 		Add<LightsCode>(Obj("LightsCode"), "OptionTool", optionTool, "Tab5", "table5", "NeonRed", new Color(1, 0, 0), "NeonCyan", new Color(0, 1, 1), "NeonLime", new Color(0.5f, 1, 0));
 		Get("table5").renderer.materials = new[] { Mat("MatTab4"), Mat("MatTab5") };
 		Items(puck);
+		Controls();
+	}
+
+	/// <summary>The camera with the drag scripts, its view button and the pause menu of every match.</summary>
+	static void Controls() {
 		GameObject camera = Obj("Main Camera", "MainCamera");
 		camera.transform.position = new Vector3(0, 21, 0);
 		Add<SingleDrag>(camera);
@@ -139,6 +147,53 @@ public static class Scenes {
 		Add<QuitScript>(Obj("QuitMatchButton", parent: pauseMenu));
 	}
 
+	/// <summary>
+	/// What every mission scene has: the puck with its sound, both strikers with the opponent on
+	/// Striker2 moving AIDragger, the score texts, the game-over screen with QuitRestart, the
+	/// clock and the controls.
+	/// </summary>
+	static GameObject MissionField<TPuckSound>() where TPuckSound : MonoBehaviour, new() {
+		GameObject puck = Obj("Puck1", "Puck");
+		Add<TPuckSound>(puck);
+		Obj("Striker1", "Player1").transform.position = new Vector3(0, 1, -8);
+		Obj("AIDragger").transform.position = new Vector3(0, 1, 9);
+		Add<AI>(Obj("Striker2", "Player2"), "thePuck", "Puck1", "theAI", "AIDragger", "AIAttackSpeed", 16f, "AIDefendSpeed", 8f, "RecoilTime", 0.5f);
+		Add<GoalAnimation>(Obj("GoalAnimation")).transform.position = new Vector3(3f, 0.5f, 0);
+		foreach (string name in new[] { "Score1", "ScoreAI", "winText", "CamButton" })
+			Obj(name);
+		Add<QuitRestart>(Obj("QuitRestart", parent: Obj("GameOverscreen", active: false)));
+		GameObject timer = Obj("Timer", "Timer", active: false);
+		Obj("TimerText", parent: timer);
+		Add<TurnOnTimer>(Obj("TurnOnTimer"), "theTimer", timer, "TheGate", Obj("TheGate", active: false));
+		Controls();
+		return puck;
+	}
+
+	/// <summary>An opponent script on its own object, active from the load, moving its dragger.</summary>
+	static T Opponent<T>(string name, params object[] fields) where T : MonoBehaviour, new() =>
+		Add<T>(Obj(name), fields.Concat(new object[] { "AIAttackSpeed", 16f, "AIDefendSpeed", 8f, "RecoilTime", 0.5f }).ToArray());
+
+	static void Egypt() {
+		MissionField<PuckEgyptSound>();
+		Add<PuckEgyptSound2>(Obj("Puck2", "Puck", active: false));
+		TwoMallets();
+		Add<EgyptScoreAIScript>(Obj("GoalAI", "GoalHitbox2"), "puck", "Puck1", "puck2", "Puck2");
+		Add<EgyptScoreP1Script>(Obj("GoalP1", "GoalHitbox1"), "puck", "Puck1", "puck2", "Puck2");
+	}
+
+	/// <summary>The second puck's opponent and the two-mallet opponents, switched on by EnableTwoMallet.</summary>
+	static void TwoMallets() {
+		foreach (string name in new[] { "StrikerDP", "AIDraggerDP", "StrikerEA", "AIDraggerEA", "StrikerEB", "AIDraggerEB" })
+			Obj(name, name.StartsWith("Striker") ? "Player2" : "Untagged", active: false).transform.position = new Vector3(0, 1, 9);
+		Add<DPcollision>(Get("StrikerDP"));
+		Add<EACollision>(Get("StrikerEA"));
+		Add<EBCollision>(Get("StrikerEB"));
+		Opponent<AIDoublePuckScript>("AIDoublePuck", "theAI", "AIDraggerDP");
+		Opponent<AIea>("AIea", "thePuck", "Puck1", "AIdraggerA", "AIDraggerEA");
+		Opponent<AIeb>("AIeb", "thePuck", "Puck1", "AIdraggerB", "AIDraggerEB");
+		Add<EnableTwoMallet>(Obj("EnableTwoMallet"));
+	}
+
 	/// <summary>The gate at each end with its two buttons; buttons 1 and 2 run the first gate, 3 and 4 the second.</summary>
 	static void Gates<TFirstButtons>(GameObject gate1, GameObject gate2) where TFirstButtons : MonoBehaviour, new() {
 		for (int i = 1; i <= 2; i++) {
@@ -147,6 +202,47 @@ public static class Scenes {
 		}
 		Add<GateControlScriptSingle>(gate1, "GateButton1", "MechButton1", "GateButton2", "MechButton2");
 		Add<GateControlScriptSingle2>(gate2, "GatePart1", "Gate2Part1", "GatePart2", "Gate2Part2", "GateButton1", "MechButton3", "GateButton2", "MechButton4");
+	}
+
+	static readonly string[] worlds = { "Egypt", "Space", "Soccer", "Arcade", "Royal" };
+
+	static void Events() {
+		Obj("EventsMenu");
+		for (int w = 0; w < 5; w++) {
+			GameObject world = Obj(worlds[w] + "Object", parent: Obj(worlds[w] + "Theme"));
+			string board = w == 0 ? "" : (w + 1).ToString();
+			Obj("BlackBoard" + board, parent: world, active: false);
+			Obj("StartButton" + (w + 1), parent: world, active: false);
+			Obj("GlowChoice" + board, parent: world);
+			for (int m = w * 10 + 1; m <= w * 10 + 10; m++) {
+				Obj("Mission" + m, parent: world);
+				Obj("Mission" + m + "Award", parent: world, active: false);
+				GameObject mission = Obj("Mission" + m + "Singleton", worlds[w] + "Singleton", active: false);
+				typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(typeof(MenuScript).Assembly.GetType("Mission" + m + "SingletonScript")).Invoke(mission, null);
+			}
+		}
+		Obj("LoadingImg", active: false);
+		Add<EgyptEasyNormalHard>(Obj("EgyptEasyNormalHard"));
+		Add<SpaceEasyNormalHard>(Obj("SpaceEasyNormalHard"));
+		Add<SoccerEasyNormalHard>(Obj("SoccerEasyNormalHard"));
+		Add<ArcadeEasyNormalHard>(Obj("ArcadeEasyNormalHard"));
+		Add<RoyalEasyNormalHard>(Obj("RoyalEasyNormalHard"));
+		Add<EgyptLevelButtons>(Obj("EgyptLevelButtons"), "green", new Color(0, 1, 0), "normal", new Color(1, 1, 1));
+		GameObject buttons = Obj("EventChoiceButtons");
+		Add<EventChoiceButtons>(buttons);
+		Add<AndroidEventBackButton>(buttons);
+		Add<RatingsScript>(Obj("RatingsScript"));
+		Obj("MainCamera", "MainCamera");
+	}
+
+	static void Options() {
+		GameObject[] Buttons(string name, int count) => Enumerable.Range(1, count).Select(i => Obj(name + i)).ToArray();
+		Add<Otabimg>(Obj("Otabimg"), "Tables", Buttons("Table", 8), "Types", Buttons("Type", 15), "normal", new Color(1, 1, 1), "picked", new Color(0, 1, 0));
+		Add<RateUsScript>(Obj("RateUsScript"), "StoreURL", "market://details");
+		foreach (string name in new[] { "ToggleSound", "ToggleVibration", "SoundSlider", "GoalSlider" })
+			Obj(name);
+		Add<Thomebutton>(Obj("Thomebutton"));
+		Obj("MainCamera", "MainCamera");
 	}
 
 	static AudioClip[] Clips(string name) => Enumerable.Range(1, 8).Select(i => new AudioClip(name + i)).ToArray();

@@ -34,6 +34,7 @@ public class TurnOnTimer : MonoBehaviour
 	public void turnOn()
 	{
 		theTimer.SetActive(true);
+		timerTrigger=true;
 		// Floor comes before formatting so that 5.6 seconds shows as "05", not "06".
 		TimerText.GetComponent<UnityEngine.UI.Text>().text=Mathf.Floor(minutes).ToString("0")+":"+Mathf.Floor(seconds).ToString("00");
 	}
@@ -174,6 +175,7 @@ public class TurnOnTimer : MonoBehaviour
 		seconds=0;
 		minutes=1;
 		theTimer.SetActive(true);
+		timerTrigger=true;
 		TimerText.GetComponent<UnityEngine.UI.Text>().color=new Color(255,255,255);
 		half=2;
 		colorchange=true;

@@ -29,6 +29,50 @@ static class Game {
 		Engine.Frame(3);
 	}
 
+	/// <summary>The program started again on the files it has saved.</summary>
+	public static void Restart() {
+		Engine.Start(0);
+		Engine.Frame();
+	}
+
+	/// <summary>From the menu to the events scene.</summary>
+	public static void Events() {
+		Find("MenuScript").GetComponent<MenuScript>().Events();
+		Engine.Frame(2);
+	}
+
+	static readonly string[] worlds = { "Egypt", "Space", "Soccer", "Arcade", "Royal" };
+
+	/// <summary>
+	/// In the events scene: the mission's world, its level button, a difficulty (1 to 3) and
+	/// start; then the match scene loads and the mission sets it up.
+	/// </summary>
+	public static void Mission(int mission, int difficulty) {
+		string world = worlds[(mission - 1) / 10];
+		Call(EventChoiceButtons.instance, world.ToLower());
+		Call(Find("EgyptLevelButtons").GetComponent<EgyptLevelButtons>(), "level" + mission);
+		MonoBehaviour choice = (MonoBehaviour)Find(world + "EasyNormalHard").GetComponent<MonoBehaviour>();
+		Call(choice, new[] { "easychoice", "normalchoice", "hardchoice" }[difficulty - 1]);
+		Call(choice, "startchoice");
+		Engine.Run(0.5f);
+		Engine.Frame(3);
+	}
+
+	/// <summary>From the game-over screen back to the events scene, where the mission reports.</summary>
+	public static void QuitGame() {
+		Find("QuitRestart").GetComponent<QuitRestart>().QuitGame();
+		Engine.Frame(3);
+	}
+
+	static void Call(object target, string method) => target.GetType().GetMethod(method).Invoke(target, null);
+
+	public static void Goals(string goal, int count, string puck = "Puck1") {
+		for (int i = 0; i < count; i++) {
+			Hit(Find(goal), Find(puck));
+			Engine.Run(2.1f);
+		}
+	}
+
 	public static GameObject Find(string name) => GameObject.Find(name);
 
 	public static string Text(string name) => Find(name).GetComponent<Text>().text;

@@ -5,13 +5,6 @@ using Xunit;
 using static Game;
 
 public class QuickMatchTests {
-	static void Goals(string goal, int count) {
-		for (int i = 0; i < count; i++) {
-			Hit(Find(goal), Find("Puck1") ?? Find("Puck1Soccer"));
-			Engine.Run(2.1f);
-		}
-	}
-
 	[Fact]
 	public void AMatchFromTheMenuIsWonAtTheTargetAndTheWinSaved() {
 		QuickMatch();
@@ -67,7 +60,7 @@ public class QuickMatchTests {
 		Engine.Frame(5);
 		Assert.Equal(new Vector3(0, 0, -3), Find("Striker1Soccer").transform.position);
 		Assert.NotEqual(opponent, Find("AIDraggerSoccer").transform.position);
-		Goals("GoalP2", 1);
+		Goals("GoalP2", 1, "Puck1Soccer");
 		Assert.NotNull(Find("Puck1Soccer"));
 		Assert.Equal("goalSound6", Find("GoalP2").audio.played.Single().name);
 
