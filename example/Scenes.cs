@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 using Object = UnityEngine.Object;
 
 public static class Scenes {
@@ -216,7 +217,7 @@ public static class Scenes {
 			Obj("GlowChoice" + board, parent: world);
 			for (int m = w * 10 + 1; m <= w * 10 + 10; m++) {
 				Obj("Mission" + m, parent: world);
-				Obj("Mission" + m + "Award", parent: world, active: false);
+				Obj("Mission" + m + "Award", parent: world, active: false).GetComponent<Image>().sprite = Asset<Sprite>("Bronze");
 				GameObject mission = Obj("Mission" + m + "Singleton", worlds[w] + "Singleton", active: false);
 				typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(typeof(MenuScript).Assembly.GetType("Mission" + m + "SingletonScript")).Invoke(mission, null);
 			}

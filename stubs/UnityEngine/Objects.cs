@@ -180,7 +180,7 @@ namespace UnityEngine {
 	public class Coroutine {
 		internal MonoBehaviour owner;
 		internal IEnumerator routine;
-		internal float resumeAt;
+		internal double resumeAt;
 		internal int resumeFrame;
 	}
 
