@@ -17,6 +17,10 @@ public static class Scenes {
 		Scene(1, "quickmatch", QuickMatch);
 		Scene(2, "tournexpansion", Egypt);
 		Scene(3, "events", Events);
+		Scene(4, "SpaceField", Space);
+		Scene(5, "soccer", Soccer);
+		Scene(6, "luna", Luna);
+		Scene(7, "Royal", Royal);
 		Scene(8, "options", Options);
 	}
 
@@ -182,6 +186,78 @@ public static class Scenes {
 		Add<EgyptScoreP1Script>(Obj("GoalP1", "GoalHitbox1"), "puck", "Puck1", "puck2", "Puck2");
 	}
 
+	static void Space() {
+		Add<PuckSpeed>(MissionField<PuckSpaceSound>(), "puckMaxSpeed", 30f);
+		Add<PuckSpaceSound>(Obj("Puck2", "Puck", active: false));
+		Get("Striker2").renderer.materials = new Material[2];
+		TwoMallets();
+		Add<SpaceScoreAIScript>(Obj("GoalAI", "GoalHitbox2"), "puck", "Puck1", "puck2", "Puck2");
+		Add<SpaceScoreP1Script>(Obj("GoalP1", "GoalHitbox1"), "puck", "Puck1", "puck2", "Puck2");
+	}
+
+	static void Soccer() {
+		Add<FreeKickCheck>(MissionField<PuckSoccerSound>());
+		Add<PuckSoccerSound2>(Obj("Puck2", "Puck", active: false));
+		Add<PuckSoccerSound3>(Obj("Puck3", "Puck", active: false));
+		foreach (string name in new[] { "StrikerFK", "AIDraggerFK", "StrikerTP", "AIDraggerTP" })
+			Obj(name, name.StartsWith("Striker") ? "Player2" : "Untagged", active: false).transform.position = new Vector3(0, 1, 9);
+		foreach (string name in new[] { "Striker1", "Striker2", "StrikerFK", "StrikerTP" })
+			Get(name).renderer.materials = new Material[2];
+		Add<TPCollision>(Get("StrikerTP"));
+		Add<AIfreekick>(Obj("AIfreekick"), "theAI", "AIDraggerFK");
+		Opponent<AITriplePuckScript>("AITriplePuck", "theAI", "AIDraggerTP");
+		Obj("SeparBar");
+		Obj("GoalHitBox1", "GoalHitbox1");
+		Obj("FirstSecHalf", active: false);
+		Add<EnableComponents>(Obj("EnableComponents"), "Puck", "Puck1");
+		foreach (string name in new[] { "Spotlight1", "Spotlight2", "Spotlight3", "Spotlight4", "ColorChoice" })
+			Obj(name, active: false);
+		Add<SoccerLights>(Obj("SoccerLights"), "StrikerP1", "Striker1", "StrikerP2", "Striker2");
+		Add<SoccerScoreAIScript>(Obj("GoalAI", "GoalHitbox2"), "puck", "Puck1");
+		Add<SoccerScoreP1Script>(Get("GoalHitBox1"), "puck", "Puck1");
+	}
+
+	static void Luna() {
+		GameObject puck = MissionField<puckLunaSound>();
+		foreach (string name in new[] { "Barrier1", "Barrier2", "BarrierMoving", "TeleporterS2", "TeleporterS4", "MillBase", "Mill" })
+			Item(name);
+		Add<PropellerScript>(Item("Propeller1"));
+		Add<PropellerScript>(Item("Propeller2"));
+		Add<SpeederScript>(Item("Speeder1"));
+		Add<SpeederScript>(Item("Speeder2"));
+		Add<SlowerScript>(Item("Slower1"));
+		Add<SlowerScript>(Item("Slower2"));
+		Add<BarrierMoving>(Item("BarrierDragger"), "BarrierM", "BarrierDragger");
+		Add<TeleporterScript>(Item("TeleporterM1"));
+		Add<TeleporterScript>(Item("TeleporterM2"));
+		Add<TeleporterScript2>(Item("TeleporterS1"));
+		Add<TeleporterScript2b>(Item("TeleporterS3"));
+		Add<BadPuckScript>(Item("BadPuckScriptHolder"), "Puck", puck);
+		Add<ArcadeItemEnabler>(Obj("ArcadeItemEnabler"), "Puck", puck);
+		GameObject leds = Obj("LunaLeds");
+		Add<LedScript>(leds, "Leds", new[] { Obj("Led1", parent: leds), Obj("Led2", parent: leds) });
+		Add<LunaScoreAIScript>(Obj("GoalAI", "GoalHitbox2"), "puck", "Puck1");
+		Add<LunaScoreP1Script>(Obj("GoalP1", "GoalHitbox1"), "puck", "Puck1");
+	}
+
+	static void Royal() {
+		GameObject puck = MissionField<PuckRoyalSound>();
+		foreach (string name in new[] { "Blocks", "GoalBlock1", "GoalBlock2", "GoalShine1", "GoalShine2" })
+			Item(name);
+		Obj("Table8");
+		Add<PropellerScript>(Item("Propeller1"));
+		Add<PropellerScript>(Item("Propeller2"));
+		Add<WhirlPoolScript>(Item("Whirlpool"));
+		Add<MultiPuckScript>(Item("MultiPuckScriptHolder"), "Puck", puck);
+		Blocks();
+		GameObject gate = Item("Gate");
+		Gates<ButtonGateScript2>(Obj("Gate1", parent: gate), Obj("Gate2", parent: gate));
+		Add<MovingScript>(Item("MovingGateMechanism"), "MovingMech1", "MovingGoalBar1", "MovingMech2", "MovingGoalBar2");
+		Add<RoyalItemEnabler>(Obj("RoyalItemEnabler"), "RoyalPuck", puck);
+		Add<RoyalScoreAIScript>(Obj("GoalAI", "GoalHitbox2"), "puck", "Puck1");
+		Add<RoyalScoreP1Script>(Obj("GoalP1", "GoalHitbox1"), "puck", "Puck1");
+	}
+
 	/// <summary>The second puck's opponent and the two-mallet opponents, switched on by EnableTwoMallet.</summary>
 	static void TwoMallets() {
 		foreach (string name in new[] { "StrikerDP", "AIDraggerDP", "StrikerEA", "AIDraggerEA", "StrikerEB", "AIDraggerEB" })
@@ -193,6 +269,17 @@ public static class Scenes {
 		Opponent<AIea>("AIea", "thePuck", "Puck1", "AIdraggerA", "AIDraggerEA");
 		Opponent<AIeb>("AIeb", "thePuck", "Puck1", "AIdraggerB", "AIDraggerEB");
 		Add<EnableTwoMallet>(Obj("EnableTwoMallet"));
+	}
+
+	static GameObject Item(string name, GameObject parent = null) => Obj(name, parent: parent, active: false);
+
+	static void Blocks() {
+		foreach (string blocks in new[] { "ArkaBlocks1", "ArkaBlocks2" }) {
+			GameObject parent = Item(blocks);
+			for (int i = 1; i <= 12; i++)
+				Add<BlockScript>(Obj(blocks + "Block" + i, parent: parent));
+		}
+		Add<BlockSound>(Obj("BlockSound"));
 	}
 
 	/// <summary>The gate at each end with its two buttons; buttons 1 and 2 run the first gate, 3 and 4 the second.</summary>
@@ -250,7 +337,6 @@ public static class Scenes {
 
 	/// <summary>The field items of the quick match, each off until its type is chosen.</summary>
 	static void Items(GameObject puck) {
-		GameObject Item(string name) => Obj(name, active: false);
 		Add<PropellerScript>(Item("Propeller1"));
 		Add<PropellerScript>(Item("Propeller2"));
 		Item("Barrier1");
@@ -273,12 +359,7 @@ public static class Scenes {
 		Add<TeleporterScript2b>(Item("TeleporterS3"));
 		Add<TeleporterScript2b>(Item("TeleporterS4"));
 		Add<MultiPuckScript>(Item("MultiPuckScriptHolder"), "Puck", puck);
-		foreach (string blocks in new[] { "ArkaBlocks1", "ArkaBlocks2" }) {
-			GameObject parent = Item(blocks);
-			for (int i = 1; i <= 12; i++)
-				Add<BlockScript>(Obj(blocks + "Block" + i, parent: parent));
-		}
-		Add<BlockSound>(Obj("BlockSound"));
+		Blocks();
 		Item("GoalBlock1");
 		Item("GoalBlock2");
 		Gates<ButtonGateScript>(Item("Gate1"), Item("Gate2"));

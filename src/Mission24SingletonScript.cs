@@ -46,25 +46,25 @@ public class Mission24SingletonScript : MonoBehaviour {
 			EnableComponents.instance.Puck2.SetActive(true);
 			EnableComponents.instance.Puck3.SetActive(true);
 			if(difficulty == 1){
-				AI.instance.AIAttackSpeed = 16.0f;
-				AI.instance.AIDefendSpeed = 6.0f;
-				AI.instance.RecoilTime = 0.5f;
-				AI.instance.diffX = 4.0f;
+				AITriplePuckScript.instance.AIAttackSpeed = 16.0f;
+				AITriplePuckScript.instance.AIDefendSpeed = 6.0f;
+				AITriplePuckScript.instance.RecoilTime = 0.5f;
+				AITriplePuckScript.instance.diffX = 4.0f;
 				// Both sides need 10 goals at every difficulty; only the AI speeds change.
 				SoccerScoreP1Script.tableSO1.sXore = 10;
 				SoccerScoreAIScript.tableSO2.sXore = 10;
 			} else if(difficulty == 2){
-				AI.instance.AIAttackSpeed = 20.0f;
-				AI.instance.AIDefendSpeed = 8.0f;
-				AI.instance.RecoilTime = 0.4f;
-				AI.instance.diffX = 3.0f;
+				AITriplePuckScript.instance.AIAttackSpeed = 20.0f;
+				AITriplePuckScript.instance.AIDefendSpeed = 8.0f;
+				AITriplePuckScript.instance.RecoilTime = 0.4f;
+				AITriplePuckScript.instance.diffX = 3.0f;
 				SoccerScoreP1Script.tableSO1.sXore = 10;
 				SoccerScoreAIScript.tableSO2.sXore = 10;
 			} else if(difficulty == 3){
-				AI.instance.AIAttackSpeed = 24.0f;
-				AI.instance.AIDefendSpeed = 10.0f;
-				AI.instance.RecoilTime = 0.3f;
-				AI.instance.diffX = 2.0f;
+				AITriplePuckScript.instance.AIAttackSpeed = 24.0f;
+				AITriplePuckScript.instance.AIDefendSpeed = 10.0f;
+				AITriplePuckScript.instance.RecoilTime = 0.3f;
+				AITriplePuckScript.instance.diffX = 2.0f;
 				SoccerScoreP1Script.tableSO1.sXore = 10;
 				SoccerScoreAIScript.tableSO2.sXore = 10;
 			}
