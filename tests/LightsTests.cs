@@ -55,4 +55,17 @@ public class LightsTests {
 		Assert.Equal(0f, Find("MainLight").light.intensity);
 		Assert.NotNull(Find("Spotlight4"));
 	}
+
+	[Fact]
+	public void TheSoccerSceneLightSwitchTurnsOnTheSpotlights() {
+		Start();
+		Events();
+		Mission(21, 1);
+		SoccerLights.lights.lightOnButton();
+		Assert.Equal(0f, Find("MainLight").light.intensity);
+		Assert.NotNull(Find("Spotlight1"));
+		SoccerLights.lights.lightOnButton();
+		Assert.Equal(0.25f, Find("MainLight").light.intensity);
+		Assert.Null(Find("Spotlight1"));
+	}
 }
