@@ -276,7 +276,7 @@ public static class Scenes {
 	static void Blocks() {
 		foreach (string blocks in new[] { "ArkaBlocks1", "ArkaBlocks2" }) {
 			GameObject parent = Item(blocks);
-			for (int i = 1; i <= 12; i++)
+			for (int i = 1; i <= 24; i++)
 				Add<BlockScript>(Obj(blocks + "Block" + i, parent: parent));
 		}
 		Add<BlockSound>(Obj("BlockSound"));

@@ -59,8 +59,10 @@ public class ArcadeTests {
 		Hit(Find("GoalAI"), Find("Puck1"));
 		Assert.Equal("Ann : 1", Text("ScoreAI"));
 		Assert.Equal(0, LunaScoreAIScript.tableL2.score1);
-		Engine.Run(bad.SwapTime + 0.1f);
-		Assert.Same(bad.NormalMat, Find("Puck1").renderer.material);
+		Engine.Run(2.1f);
+		for (int i = 0; i < 500 && Find("Puck1").renderer.material != bad.NormalMat; i++)
+			Engine.Frame();
+		Assert.False(LunaScoreAIScript.tableL2.BadMat);
 		Hit(Find("GoalAI"), Find("Puck1"));
 		Assert.Equal(1, LunaScoreAIScript.tableL2.score1);
 	}

@@ -73,6 +73,32 @@ public class ControlsTests {
 	}
 
 	[Fact]
+	public void InAMissionTheCameraButtonMovesTheTimerAndRestartRaisesAnAd() {
+		Start();
+		Events();
+		Mission(2, 1);
+		CamScript cam = Find("CamButton").GetComponent<CamScript>();
+		cam.EventCam();
+		cam.EventCam();
+		Assert.Equal(ScreenOrientation.LandscapeLeft, Screen.orientation);
+		Assert.Equal(-480f, Find("Timer").GetComponent<RectTransform>().anchoredPosition.x);
+		cam.EventCam();
+		Assert.Equal(0f, Find("Timer").GetComponent<RectTransform>().anchoredPosition.x);
+		Assert.Equal(Quaternion.Euler(90, 0, 0), Camera.main.transform.rotation);
+
+		Goals("GoalAI", 3);
+		Assert.Equal(0f, Time.timeScale);
+		Find("QuitRestart").GetComponent<QuitRestart>().RestartGame();
+		Assert.True(GoogleMobileAdsScript.adinstance.restarting);
+		Assert.Equal(1f, Time.timeScale);
+		Engine.Frame(3);
+		Assert.Equal(2, Application.loadedLevel);
+		Assert.Equal("Amun : 0", Text("ScoreAI"));
+		Assert.Equal(0, EgyptScoreAIScript.tableE2.score1);
+		Assert.False(GoogleMobileAdsScript.adinstance.restarting);
+	}
+
+	[Fact]
 	public void TheFieldOfViewFitsNarrowAndWideScreens() {
 		QuickMatch();
 		Camera.main.aspect = 0.5f;
