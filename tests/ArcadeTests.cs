@@ -5,12 +5,6 @@ using Xunit;
 using static Game;
 
 public class ArcadeTests {
-	static void StartMission(int mission, int difficulty) {
-		Start();
-		Events();
-		Mission(mission, difficulty);
-	}
-
 	[Fact]
 	public void MissionThirtyOneIsWonAtSevenAndEarnsItsMedal() {
 		StartMission(31, 3);

@@ -74,9 +74,7 @@ public class ControlsTests {
 
 	[Fact]
 	public void InAMissionTheCameraButtonMovesTheTimerAndRestartRaisesAnAd() {
-		Start();
-		Events();
-		Mission(2, 1);
+		StartMission(2, 1);
 		CamScript cam = Find("CamButton").GetComponent<CamScript>();
 		cam.EventCam();
 		cam.EventCam();

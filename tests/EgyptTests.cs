@@ -6,12 +6,6 @@ using Xunit;
 using static Game;
 
 public class EgyptTests {
-	static void StartMission(int mission, int difficulty) {
-		Start();
-		Events();
-		Mission(mission, difficulty);
-	}
-
 	[Fact]
 	public void MissionOneOnHardIsWonAtSevenAndEarnsGold() {
 		StartMission(1, 3);

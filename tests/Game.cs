@@ -58,6 +58,13 @@ static class Game {
 		Engine.Frame(3);
 	}
 
+	/// <summary>A fresh start that goes to the events scene and starts the mission.</summary>
+	public static void StartMission(int mission, int difficulty) {
+		Start();
+		Events();
+		Mission(mission, difficulty);
+	}
+
 	/// <summary>From the game-over screen back to the events scene, where the mission reports.</summary>
 	public static void QuitGame() {
 		Find("QuitRestart").GetComponent<QuitRestart>().QuitGame();

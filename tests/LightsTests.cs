@@ -58,9 +58,7 @@ public class LightsTests {
 
 	[Fact]
 	public void TheSoccerSceneLightSwitchTurnsOnTheSpotlights() {
-		Start();
-		Events();
-		Mission(21, 1);
+		StartMission(21, 1);
 		SoccerLights.lights.lightOnButton();
 		Assert.Equal(0f, Find("MainLight").light.intensity);
 		Assert.NotNull(Find("Spotlight1"));

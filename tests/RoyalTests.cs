@@ -5,12 +5,6 @@ using Xunit;
 using static Game;
 
 public class RoyalTests {
-	static void StartMission(int mission, int difficulty) {
-		Start();
-		Events();
-		Mission(mission, difficulty);
-	}
-
 	static RoyalScoreAIScript Player => RoyalScoreAIScript.tableR2;
 
 	[Fact]

@@ -5,12 +5,6 @@ using Xunit;
 using static Game;
 
 public class SoccerTests {
-	static void StartMission(int mission, int difficulty) {
-		Start();
-		Events();
-		Mission(mission, difficulty);
-	}
-
 	static SoccerScoreAIScript Player => SoccerScoreAIScript.tableSO2;
 
 	[Fact]

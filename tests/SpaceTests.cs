@@ -5,12 +5,6 @@ using Xunit;
 using static Game;
 
 public class SpaceTests {
-	static void StartMission(int mission, int difficulty) {
-		Start();
-		Events();
-		Mission(mission, difficulty);
-	}
-
 	static SpaceScoreAIScript Player => SpaceScoreAIScript.tableSP2;
 	static SpaceScoreP1Script Opponent => SpaceScoreP1Script.tableSP1;
 

@@ -39,7 +39,6 @@ namespace UnityEngine {
 		public float x, y;
 
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
-		public override string ToString() => $"({x:0.00}, {y:0.00})";
 	}
 
 	/// <summary>Kept as Euler angles; the scripts only set, compare and rotate about axes.</summary>
@@ -68,13 +67,11 @@ namespace UnityEngine {
 	public static class Mathf {
 		public static float Floor(float f) => (float)Math.Floor(f);
 		public static float Min(float a, float b) => Math.Min(a, b);
-		public static float Clamp(float v, float min, float max) => Math.Clamp(v, min, max);
 	}
 
 	public static class Random {
-		static System.Random rng = new System.Random();
+		static readonly System.Random rng = new System.Random();
 
-		public static void InitState(int seed) { rng = new System.Random(seed); }
 		/// <summary>The maximum is excluded.</summary>
 		public static int Range(int min, int max) => min < max ? rng.Next(min, max) : min;
 		/// <summary>The maximum is included.</summary>

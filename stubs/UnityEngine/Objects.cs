@@ -221,9 +221,10 @@ namespace UnityEngine {
 	}
 
 	public class LineRenderer : Renderer {
-		public Color startColor, endColor;
+		/// <summary>Host's part: the colour at the line's start.</summary>
+		public Color startColor;
 
-		public void SetColors(Color start, Color end) { startColor = start; endColor = end; }
+		public void SetColors(Color start, Color end) { startColor = start; }
 	}
 
 	public class AudioSource : Behaviour {
@@ -259,13 +260,10 @@ namespace UnityEngine {
 		public Collision(GameObject other) { gameObject = other; }
 
 		public GameObject gameObject { get; }
-		public Collider collider => gameObject.collider;
-		public Transform transform => gameObject.transform;
 	}
 
 	public class Light : Behaviour {
 		public float intensity = 1f;
-		public Color color;
 	}
 
 	public class Camera : Behaviour {
