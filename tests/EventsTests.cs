@@ -38,6 +38,7 @@ public class EventsTests {
 		Assert.Equal(144f, Find("GlowChoice").GetComponent<RectTransform>().anchoredPosition.x);
 		Time.timeScale = 0;
 		choice.startchoice();
+		Assert.True(GoogleMobileAdsScript.adinstance.gamestarting);
 		Assert.Equal(1f, Time.timeScale);
 		Assert.NotNull(Find("LoadingImg"));
 		Engine.Run(0.4f);
