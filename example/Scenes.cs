@@ -49,13 +49,14 @@ public static class Scenes {
 	/// <summary>The scene's object of that name, active or not, made if the scene has none.</summary>
 	public static GameObject Get(string name) => built.FirstOrDefault(o => o.name == name) ?? Obj(name);
 
-	static T Asset<T>(string name) where T : Object {
-		if (!assets.TryGetValue(typeof(T).Name + name, out Object a))
-			assets[typeof(T).Name + name] = a = (Object)Activator.CreateInstance(typeof(T), name);
-		return (T)a;
+	/// <summary>The scene's asset of that type and name, made on first use.</summary>
+	static Object Asset(Type type, string name) {
+		if (!assets.TryGetValue(type.Name + name, out Object a))
+			assets[type.Name + name] = a = (Object)Activator.CreateInstance(type, name);
+		return a;
 	}
 
-	public static Material Mat(string name) => Asset<Material>(name);
+	public static Material Mat(string name) => (Material)Asset(typeof(Material), name);
 
 	/// <summary>Adds a script and sets the Inspector fields given as name, value pairs.</summary>
 	public static T Add<T>(GameObject o, params object[] fields) where T : MonoBehaviour, new() {
@@ -80,7 +81,7 @@ public static class Scenes {
 			if (t == typeof(GameObject))
 				f.SetValue(script, Get(f.Name));
 			else if (t == typeof(Material) || t == typeof(Sprite) || t == typeof(AudioClip))
-				f.SetValue(script, assets.TryGetValue(t.Name + f.Name, out Object a) ? a : assets[t.Name + f.Name] = (Object)Activator.CreateInstance(t, f.Name));
+				f.SetValue(script, Asset(t, f.Name));
 			else if (typeof(Component).IsAssignableFrom(t) && t.Assembly == typeof(GameObject).Assembly)
 				f.SetValue(script, typeof(GameObject).GetMethod("GetComponent").MakeGenericMethod(t).Invoke(Get(f.Name), null));
 		}
@@ -103,17 +104,15 @@ public static class Scenes {
 		for (int i = 1; i <= 8; i++)
 			Obj("table" + i);
 		Obj("FieldBoard");
-		Obj("Striker1", "Player1").transform.position = new Vector3(0, 1, -8);
 		GameObject puck = Obj("Puck1", "Puck");
-		Obj("AIDragger").transform.position = new Vector3(0, 1, 9);
-		Add<AI>(Obj("Striker2", "Player2"), "thePuck", "Puck1", "theAI", "AIDragger", "AIAttackSpeed", 16f, "AIDefendSpeed", 8f, "RecoilTime", 0.5f);
+		Players();
 		Add<PuckSound>(puck, "paddleSounds", Clips("paddle"), "wallSounds", Clips("wall"));
 		Obj("Striker1Soccer", "Player1", active: false).renderer.materials = new Material[2];
 		Obj("AIDraggerSoccer", active: false).transform.position = new Vector3(0, 1, 9);
 		Add<PuckSoccerSound>(Obj("Puck1Soccer", "Puck", active: false));
 		GameObject soccerStriker = Obj("Striker2Soccer", "Player2");
 		soccerStriker.renderer.materials = new Material[2];
-		Add<AIsoccer>(soccerStriker, "thePuck", "Puck1Soccer", "theAI", "AIDraggerSoccer", "Soccer2striker", "Striker2Soccer", "AIAttackSpeed", 16f, "AIDefendSpeed", 8f, "RecoilTime", 0.5f);
+		Opponent<AIsoccer>(soccerStriker, "thePuck", "Puck1Soccer", "theAI", "AIDraggerSoccer", "Soccer2striker", "Striker2Soccer");
 		Add<SoccerTableSettings>(Obj("SoccerTableSettings"), "SoccerStriker1", "Striker1Soccer", "SoccerStriker2", "Striker2Soccer", "SoccerAIDragger", "AIDraggerSoccer", "SoccerPuck", "Puck1Soccer", "Table6Options", Obj("Table6Options", active: false), "LightSwitch", Obj("Table6LightSwitch", active: false));
 		foreach (string name in new[] { "Spotlight1", "Spotlight2", "Spotlight3", "Spotlight4", "ColorChoice", "GlowA2", "GlowB2" })
 			Obj(name, active: false);
@@ -125,7 +124,6 @@ public static class Scenes {
 		Add<QuitScript>(Obj("QuitButton", parent: gameOver));
 		Add<goalScriptP1>(Obj("GoalP1", "GoalHitbox1"), "puck", "Puck1", "SoccerPuck", "Puck1Soccer", "p2Score", "P2Score");
 		Add<goalScriptP2>(Obj("GoalP2", "GoalHitbox2"), "puck", "Puck1", "SoccerPuck", "Puck1Soccer", "p1Score", "P1Score");
-		Add<GoalAnimation>(Obj("GoalAnimation")).transform.position = new Vector3(3f, 0.5f, 0);
 		GameObject addon7 = Obj("Table7Addon");
 		Add<LedScript>(addon7, "Leds", new[] { Obj("Led1", parent: addon7), Obj("Led2", parent: addon7) });
 		Obj("Table8Addon");
@@ -160,10 +158,7 @@ public static class Scenes {
 	static GameObject MissionField<TPuckSound>() where TPuckSound : MonoBehaviour, new() {
 		GameObject puck = Obj("Puck1", "Puck");
 		Add<TPuckSound>(puck);
-		Obj("Striker1", "Player1").transform.position = new Vector3(0, 1, -8);
-		Obj("AIDragger").transform.position = new Vector3(0, 1, 9);
-		Add<AI>(Obj("Striker2", "Player2"), "thePuck", "Puck1", "theAI", "AIDragger", "AIAttackSpeed", 16f, "AIDefendSpeed", 8f, "RecoilTime", 0.5f);
-		Add<GoalAnimation>(Obj("GoalAnimation")).transform.position = new Vector3(3f, 0.5f, 0);
+		Players();
 		foreach (string name in new[] { "Score1", "ScoreAI", "winText", "CamButton" })
 			Obj(name);
 		Add<QuitRestart>(Obj("QuitRestart", parent: Obj("GameOverscreen", active: false)));
@@ -174,9 +169,19 @@ public static class Scenes {
 		return puck;
 	}
 
-	/// <summary>An opponent script on its own object, active from the load, moving its dragger.</summary>
-	static T Opponent<T>(string name, params object[] fields) where T : MonoBehaviour, new() =>
-		Add<T>(Obj(name), fields.Concat(new object[] { "AIAttackSpeed", 16f, "AIDefendSpeed", 8f, "RecoilTime", 0.5f }).ToArray());
+	static readonly object[] speeds = { "AIAttackSpeed", 16f, "AIDefendSpeed", 8f, "RecoilTime", 0.5f };
+
+	/// <summary>Player one's striker, the opponent on Striker2 moving AIDragger after Puck1, and the goal animation.</summary>
+	static void Players() {
+		Obj("Striker1", "Player1").transform.position = new Vector3(0, 1, -8);
+		Obj("AIDragger").transform.position = new Vector3(0, 1, 9);
+		Opponent<AI>(Obj("Striker2", "Player2"), "thePuck", "Puck1", "theAI", "AIDragger");
+		Add<GoalAnimation>(Obj("GoalAnimation")).transform.position = new Vector3(3f, 0.5f, 0);
+	}
+
+	/// <summary>An opponent script with the Inspector's speeds, moving its dragger.</summary>
+	static T Opponent<T>(GameObject o, params object[] fields) where T : MonoBehaviour, new() =>
+		Add<T>(o, fields.Concat(speeds).ToArray());
 
 	static void Egypt() {
 		MissionField<PuckEgyptSound>();
@@ -205,7 +210,7 @@ public static class Scenes {
 			Get(name).renderer.materials = new Material[2];
 		Add<TPCollision>(Get("StrikerTP"));
 		Add<AIfreekick>(Obj("AIfreekick"), "theAI", "AIDraggerFK");
-		Opponent<AITriplePuckScript>("AITriplePuck", "theAI", "AIDraggerTP");
+		Opponent<AITriplePuckScript>(Obj("AITriplePuck"), "theAI", "AIDraggerTP");
 		Obj("SeparBar");
 		Obj("GoalHitBox1", "GoalHitbox1");
 		Obj("FirstSecHalf", active: false);
@@ -219,19 +224,9 @@ public static class Scenes {
 
 	static void Luna() {
 		GameObject puck = MissionField<puckLunaSound>();
-		foreach (string name in new[] { "Barrier1", "Barrier2", "BarrierMoving", "TeleporterS2", "TeleporterS4", "MillBase", "Mill" })
-			Item(name);
-		Add<PropellerScript>(Item("Propeller1"));
-		Add<PropellerScript>(Item("Propeller2"));
-		Add<SpeederScript>(Item("Speeder1"));
-		Add<SpeederScript>(Item("Speeder2"));
-		Add<SlowerScript>(Item("Slower1"));
-		Add<SlowerScript>(Item("Slower2"));
-		Add<BarrierMoving>(Item("BarrierDragger"), "BarrierM", "BarrierDragger");
-		Add<TeleporterScript>(Item("TeleporterM1"));
-		Add<TeleporterScript>(Item("TeleporterM2"));
-		Add<TeleporterScript2>(Item("TeleporterS1"));
-		Add<TeleporterScript2b>(Item("TeleporterS3"));
+		FieldItems();
+		Item("MillBase");
+		Item("Mill");
 		Add<BadPuckScript>(Item("BadPuckScriptHolder"), "Puck", puck);
 		Add<ArcadeItemEnabler>(Obj("ArcadeItemEnabler"), "Puck", puck);
 		GameObject leds = Obj("LunaLeds");
@@ -265,13 +260,33 @@ public static class Scenes {
 		Add<DPcollision>(Get("StrikerDP"));
 		Add<EACollision>(Get("StrikerEA"));
 		Add<EBCollision>(Get("StrikerEB"));
-		Opponent<AIDoublePuckScript>("AIDoublePuck", "theAI", "AIDraggerDP");
-		Opponent<AIea>("AIea", "thePuck", "Puck1", "AIdraggerA", "AIDraggerEA");
-		Opponent<AIeb>("AIeb", "thePuck", "Puck1", "AIdraggerB", "AIDraggerEB");
+		Opponent<AIDoublePuckScript>(Obj("AIDoublePuck"), "theAI", "AIDraggerDP");
+		Opponent<AIea>(Obj("AIea"), "thePuck", "Puck1", "AIdraggerA", "AIDraggerEA");
+		Opponent<AIeb>(Obj("AIeb"), "thePuck", "Puck1", "AIdraggerB", "AIDraggerEB");
 		Add<EnableTwoMallet>(Obj("EnableTwoMallet"));
 	}
 
 	static GameObject Item(string name, GameObject parent = null) => Obj(name, parent: parent, active: false);
+
+	/// <summary>The items the quick match and the arcade share: spinners, barriers, speeders, slowers and teleporters.</summary>
+	static void FieldItems() {
+		Add<PropellerScript>(Item("Propeller1"));
+		Add<PropellerScript>(Item("Propeller2"));
+		Item("Barrier1");
+		Item("Barrier2");
+		Add<SpeederScript>(Item("Speeder1"));
+		Add<SpeederScript>(Item("Speeder2"));
+		Add<SlowerScript>(Item("Slower1"));
+		Add<SlowerScript>(Item("Slower2"));
+		Item("BarrierMoving");
+		Add<BarrierMoving>(Item("BarrierDragger"), "BarrierM", "BarrierDragger");
+		Add<TeleporterScript>(Item("TeleporterM1"));
+		Add<TeleporterScript>(Item("TeleporterM2"));
+		Add<TeleporterScript2>(Item("TeleporterS1"));
+		Add<TeleporterScript2>(Item("TeleporterS2"));
+		Add<TeleporterScript2b>(Item("TeleporterS3"));
+		Add<TeleporterScript2b>(Item("TeleporterS4"));
+	}
 
 	static void Blocks() {
 		foreach (string blocks in new[] { "ArkaBlocks1", "ArkaBlocks2" }) {
@@ -292,7 +307,7 @@ public static class Scenes {
 		Add<GateControlScriptSingle2>(gate2, "GatePart1", "Gate2Part1", "GatePart2", "Gate2Part2", "GateButton1", "MechButton3", "GateButton2", "MechButton4");
 	}
 
-	static readonly string[] worlds = { "Egypt", "Space", "Soccer", "Arcade", "Royal" };
+	public static readonly string[] worlds = { "Egypt", "Space", "Soccer", "Arcade", "Royal" };
 
 	static void Events() {
 		Obj("EventsMenu");
@@ -304,7 +319,7 @@ public static class Scenes {
 			Obj("GlowChoice" + board, parent: world);
 			for (int m = w * 10 + 1; m <= w * 10 + 10; m++) {
 				Obj("Mission" + m, parent: world);
-				Obj("Mission" + m + "Award", parent: world, active: false).GetComponent<Image>().sprite = Asset<Sprite>("Bronze");
+				Obj("Mission" + m + "Award", parent: world, active: false).GetComponent<Image>().sprite = (Sprite)Asset(typeof(Sprite), "Bronze");
 				GameObject mission = Obj("Mission" + m + "Singleton", worlds[w] + "Singleton", active: false);
 				typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(typeof(MenuScript).Assembly.GetType("Mission" + m + "SingletonScript")).Invoke(mission, null);
 			}
@@ -337,27 +352,12 @@ public static class Scenes {
 
 	/// <summary>The field items of the quick match, each off until its type is chosen.</summary>
 	static void Items(GameObject puck) {
-		Add<PropellerScript>(Item("Propeller1"));
-		Add<PropellerScript>(Item("Propeller2"));
-		Item("Barrier1");
-		Item("Barrier2");
-		Add<SpeederScript>(Item("Speeder1"));
-		Add<SpeederScript>(Item("Speeder2"));
-		Add<SlowerScript>(Item("Slower1"));
-		Add<SlowerScript>(Item("Slower2"));
-		Item("BarrierMoving");
-		Add<BarrierMoving>(Item("BarrierDragger"), "BarrierM", "BarrierDragger");
+		FieldItems();
 		Item("BarrierMovingB");
 		Add<BarrierMovingB>(Item("BarrierDraggerB"), "BarrierMB", "BarrierDraggerB");
 		Add<WhirlPoolScript>(Item("Whirlpool"));
 		Item("Blocks1");
 		Item("Blocks2");
-		Add<TeleporterScript>(Item("TeleporterM1"));
-		Add<TeleporterScript>(Item("TeleporterM2"));
-		Add<TeleporterScript2>(Item("TeleporterS1"));
-		Add<TeleporterScript2>(Item("TeleporterS2"));
-		Add<TeleporterScript2b>(Item("TeleporterS3"));
-		Add<TeleporterScript2b>(Item("TeleporterS4"));
 		Add<MultiPuckScript>(Item("MultiPuckScriptHolder"), "Puck", puck);
 		Blocks();
 		Item("GoalBlock1");

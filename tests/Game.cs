@@ -41,17 +41,15 @@ static class Game {
 		Engine.Frame(2);
 	}
 
-	static readonly string[] worlds = { "Egypt", "Space", "Soccer", "Arcade", "Royal" };
-
 	/// <summary>
 	/// In the events scene: the mission's world, its level button, a difficulty (1 to 3) and
 	/// start; then the match scene loads and the mission sets it up.
 	/// </summary>
 	public static void Mission(int mission, int difficulty) {
-		string world = worlds[(mission - 1) / 10];
+		string world = Scenes.worlds[(mission - 1) / 10];
 		Call(EventChoiceButtons.instance, world.ToLower());
 		Call(Find("EgyptLevelButtons").GetComponent<EgyptLevelButtons>(), "level" + mission);
-		MonoBehaviour choice = (MonoBehaviour)Find(world + "EasyNormalHard").GetComponent<MonoBehaviour>();
+		MonoBehaviour choice = Find(world + "EasyNormalHard").GetComponent<MonoBehaviour>();
 		Call(choice, new[] { "easychoice", "normalchoice", "hardchoice" }[difficulty - 1]);
 		Call(choice, "startchoice");
 		Engine.Run(0.5f);

@@ -53,10 +53,8 @@ namespace UnityEngine {
 		public Light light => GetComponent<Light>();
 
 		public T AddComponent<T>() where T : Component, new() {
-			T c = new T { gameObject = this };
-			c.name = name;
-			components.Add(c);
-			if (c is MonoBehaviour && !Engine.building)
+			T c = (T)Attach(typeof(T));
+			if (c is MonoBehaviour)
 				Engine.AwakeTree(this);
 			return c;
 		}
@@ -65,7 +63,7 @@ namespace UnityEngine {
 		public T GetComponent<T>() where T : Component {
 			T found = components.OfType<T>().FirstOrDefault();
 			if (found == null && typeof(T).Assembly == typeof(GameObject).Assembly && !typeof(T).IsAbstract)
-				found = (T)(object)AddEnginePart(typeof(T));
+				found = (T)Attach(typeof(T));
 			return found;
 		}
 
@@ -86,7 +84,7 @@ namespace UnityEngine {
 			return null;
 		}
 
-		Component AddEnginePart(Type type) {
+		Component Attach(Type type) {
 			Component c = (Component)Activator.CreateInstance(type);
 			c.gameObject = this;
 			c.name = name;
@@ -191,8 +189,6 @@ namespace UnityEngine {
 	}
 
 	public class Material : Object {
-		public Color color;
-
 		public Material(string name) { this.name = name; }
 	}
 
@@ -206,7 +202,6 @@ namespace UnityEngine {
 
 	public class Renderer : Component {
 		Material[] shared = new Material[1];
-		public bool enabled = true;
 
 		/// <summary>A copy; assigning sets the object's materials.</summary>
 		public Material[] materials {
