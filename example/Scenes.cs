@@ -201,9 +201,9 @@ public static class Scenes {
 	}
 
 	static void Soccer() {
-		Add<FreeKickCheck>(MissionField<PuckSoccerSound>());
-		Add<PuckSoccerSound2>(Obj("Puck2", "Puck", active: false));
-		Add<PuckSoccerSound3>(Obj("Puck3", "Puck", active: false));
+		Add<FreeKickCheck>(MissionField<PuckSoccerSound>()).transform.position = new Vector3(0, 0.045f, 0);
+		Add<PuckSoccerSound2>(Obj("Puck2", "Puck", active: false)).transform.position = new Vector3(0, 0.045f, 5.25f);
+		Add<PuckSoccerSound3>(Obj("Puck3", "Puck", active: false)).transform.position = new Vector3(0, 0.045f, -5.25f);
 		foreach (string name in new[] { "StrikerFK", "AIDraggerFK", "StrikerTP", "AIDraggerTP" })
 			Obj(name, name.StartsWith("Striker") ? "Player2" : "Untagged", active: false).transform.position = new Vector3(0, 1, 9);
 		foreach (string name in new[] { "Striker1", "Striker2", "StrikerFK", "StrikerTP" })
@@ -218,8 +218,8 @@ public static class Scenes {
 		foreach (string name in new[] { "Spotlight1", "Spotlight2", "Spotlight3", "Spotlight4", "ColorChoice" })
 			Obj(name, active: false);
 		Add<SoccerLights>(Obj("SoccerLights"), "StrikerP1", "Striker1", "StrikerP2", "Striker2");
-		Add<SoccerScoreAIScript>(Obj("GoalAI", "GoalHitbox2"), "puck", "Puck1");
-		Add<SoccerScoreP1Script>(Get("GoalHitBox1"), "puck", "Puck1");
+		Add<SoccerScoreAIScript>(Obj("GoalAI", "GoalHitbox2"), "puck", "Puck1", "puck2", "Puck2", "puck3", "Puck3");
+		Add<SoccerScoreP1Script>(Get("GoalHitBox1"), "puck", "Puck1", "puck2", "Puck2", "puck3", "Puck3");
 	}
 
 	static void Luna() {

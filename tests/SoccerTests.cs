@@ -7,11 +7,18 @@ using static Game;
 public class SoccerTests {
 	static SoccerScoreAIScript Player => SoccerScoreAIScript.tableSO2;
 
+	/// <summary>The player's first drag, which starts the opponents, and their first physics step.</summary>
+	static void Drag() {
+		Engine.HoldPointer(new Vector3(0, -5, 0));
+		Engine.Frame(2);
+	}
+
 	[Fact]
 	public void MissionTwentyOneIsWonAtSevenAndEarnsItsMedal() {
 		StartMission(21, 1);
 		Assert.Equal(5, Application.loadedLevel);
 		Assert.Equal("Argen. : 0", Text("ScoreAI"));
+		Drag();
 		Goals("GoalAI", 7);
 		Assert.Equal("You\nWin!", Text("winText"));
 		QuitGame();
@@ -28,6 +35,7 @@ public class SoccerTests {
 		Assert.Null(Find("GoalHitBox1"));
 		Assert.Equal(new Vector3(0, 0.05f, -2), Find("Puck1").transform.position);
 		Assert.Equal(new[] { "Red", "Red" }, System.Array.ConvertAll(Find("StrikerFK").renderer.materials, m => m.name));
+		Drag();
 		Hit(Find("Puck1"), Find("Striker1"));
 		Assert.True(FreeKickCheck.instance.Touched);
 		Hit(Find("GoalAI"), Find("Puck1"));
@@ -55,6 +63,7 @@ public class SoccerTests {
 		Assert.Equal("You\nlose", Text("winText"));
 		QuitGame();
 		Assert.Equal(0, RatingsScript.rates.mission23Status);
+		Assert.Empty(Engine.Errors);
 	}
 
 	[Theory]
@@ -62,12 +71,21 @@ public class SoccerTests {
 	[InlineData(3, 24f)]
 	public void MissionTwentyFourPlaysThreeBallsAgainstTheThreeBallOpponent(int difficulty, float attack) {
 		StartMission(24, difficulty);
-		Assert.NotNull(Find("Puck3"));
 		Assert.NotNull(Find("StrikerTP"));
 		Assert.Equal(attack, AITriplePuckScript.instance.AIAttackSpeed);
-		Goals("GoalAI", 1, "Puck3");
-		Assert.NotNull(Find("Puck3"));
+		Vector3 opponent = Find("AIDraggerTP").transform.position;
+		Drag();
+		Assert.NotEqual(opponent, Find("AIDraggerTP").transform.position);
+		Hit(Find("GoalHitBox1"), Find("Puck2"));
+		Hit(Find("GoalAI"), Find("Puck3"));
+		Assert.Null(Find("Puck2"));
+		Assert.Null(Find("Puck3"));
+		Engine.Run(2.1f);
+		Assert.Equal(new Vector3(0, 0.045f, -5.25f), Find("Puck2").transform.position);
+		Assert.Equal(new Vector3(0, 0.045f, 5.25f), Find("Puck3").transform.position);
 		Assert.Equal(1, Player.score1);
+		Assert.Equal(1, SoccerScoreP1Script.tableSO1.score2);
+		Assert.Empty(Engine.Errors);
 	}
 
 	[Fact]
