@@ -318,7 +318,7 @@ public static class Scenes {
 			Obj("StartButton" + (w + 1), parent: world, active: false);
 			Obj("GlowChoice" + board, parent: world);
 			for (int m = w * 10 + 1; m <= w * 10 + 10; m++) {
-				Obj("Mission" + m, parent: world);
+				Obj("Mission" + m, parent: world).GetComponent<Button>().interactable = m % 10 == 1;
 				Obj("Mission" + m + "Award", parent: world, active: false).GetComponent<Image>().sprite = (Sprite)Asset(typeof(Sprite), "Bronze");
 				GameObject mission = Obj("Mission" + m + "Singleton", worlds[w] + "Singleton", active: false);
 				typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(typeof(MenuScript).Assembly.GetType("Mission" + m + "SingletonScript")).Invoke(mission, null);

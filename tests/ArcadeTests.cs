@@ -7,14 +7,17 @@ using static Game;
 public class ArcadeTests {
 	[Fact]
 	public void MissionThirtyOneIsWonAtSevenAndEarnsItsMedal() {
-		StartMission(31, 3);
+		Start();
+		Events();
+		Assert.False(Open("Mission32"));
+		Mission(31, 3);
 		Assert.Equal(6, Application.loadedLevel);
 		Assert.Equal("Tom : 0", Text("ScoreAI"));
 		Goals("GoalAI", 7);
 		Assert.Equal("You\nWin!", Text("winText"));
 		QuitGame();
 		Assert.Same(RatingsScript.rates.Gold, Find("Mission31Award").GetComponent<Image>().sprite);
-		Assert.True(Find("Mission32").GetComponent<Button>().interactable);
+		Assert.True(Open("Mission32"));
 		Assert.NotNull(Find("ArcadeTheme"));
 		Assert.Empty(Engine.Errors);
 	}

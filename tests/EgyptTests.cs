@@ -8,7 +8,10 @@ using static Game;
 public class EgyptTests {
 	[Fact]
 	public void MissionOneOnHardIsWonAtSevenAndEarnsGold() {
-		StartMission(1, 3);
+		Start();
+		Events();
+		Assert.False(Open("Mission2"));
+		Mission(1, 3);
 		Assert.Equal(2, Application.loadedLevel);
 		Assert.Equal("Osiris : 0", Text("ScoreAI"));
 		Assert.Equal(20f, AI.instance.AIAttackSpeed);
@@ -25,7 +28,7 @@ public class EgyptTests {
 		Assert.Null(Find("SpaceTheme"));
 		Assert.NotNull(Find("EgyptTheme"));
 		Assert.Same(RatingsScript.rates.Gold, Find("Mission1Award").GetComponent<Image>().sprite);
-		Assert.True(Find("Mission2").GetComponent<Button>().interactable);
+		Assert.True(Open("Mission2"));
 		Assert.Equal("2", Find("Mission2").GetComponentInChildren<Text>().text);
 		Assert.Contains("\"m1save\":3", File.ReadAllText(Application.persistentDataPath + "/ProgressInfo.dat"));
 		Assert.Empty(Engine.Errors);

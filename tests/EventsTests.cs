@@ -53,16 +53,19 @@ public class EventsTests {
 	public void ABetterMedalIsKeptAndAllStatusesSaved() {
 		Start();
 		Events();
+		Assert.False(Open("Mission3"));
 		Won(1, 3);
 		Won(1, 2);
 		Assert.Same(RatingsScript.rates.Gold, Award(1));
 		Won(2, 2);
 		Won(2, 1);
 		Assert.Same(RatingsScript.rates.Silver, Award(2));
-		Assert.True(Find("Mission3").GetComponent<Button>().interactable);
+		Assert.True(Open("Mission3"));
 		Restart();
 		Events();
 		Assert.Equal((3, 2, 0), (RatingsScript.rates.mission1Status, RatingsScript.rates.mission2Status, RatingsScript.rates.mission3Status));
+		Assert.True(Open("Mission3"));
+		Assert.False(Open("Mission4"));
 	}
 
 	[Fact]

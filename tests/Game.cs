@@ -80,6 +80,8 @@ static class Game {
 
 	public static GameObject Find(string name) => GameObject.Find(name);
 
+	public static bool Open(string button) => Find(button).GetComponent<Button>().interactable;
+
 	public static string Text(string name) => Find(name).GetComponent<Text>().text;
 
 	public static void Hit(GameObject target, GameObject by) => target.SendMessage("OnCollisionEnter", new Collision(by));

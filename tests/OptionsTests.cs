@@ -19,8 +19,6 @@ public class OptionsTests {
 		Engine.Frame(3);
 	}
 
-	static bool Open(string button) => Find(button).GetComponent<Button>().interactable;
-
 	static void SavedOptions() {
 		Start();
 		VolumeSingleton options = VolumeSingleton.gameoptions;

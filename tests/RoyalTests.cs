@@ -9,14 +9,17 @@ public class RoyalTests {
 
 	[Fact]
 	public void MissionFortyOneIsWonAtSevenAndEarnsItsMedal() {
-		StartMission(41, 2);
+		Start();
+		Events();
+		Assert.False(Open("Mission42"));
+		Mission(41, 2);
 		Assert.Equal(7, Application.loadedLevel);
 		Assert.Equal("Caesar : 0", Text("ScoreAI"));
 		Goals("GoalAI", 7);
 		Assert.Equal("You\nWin!", Text("winText"));
 		QuitGame();
 		Assert.Same(RatingsScript.rates.Silver, Find("Mission41Award").GetComponent<Image>().sprite);
-		Assert.True(Find("Mission42").GetComponent<Button>().interactable);
+		Assert.True(Open("Mission42"));
 		Assert.NotNull(Find("RoyalTheme"));
 		Assert.Empty(Engine.Errors);
 	}

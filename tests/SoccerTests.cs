@@ -15,7 +15,10 @@ public class SoccerTests {
 
 	[Fact]
 	public void MissionTwentyOneIsWonAtSevenAndEarnsItsMedal() {
-		StartMission(21, 1);
+		Start();
+		Events();
+		Assert.False(Open("Mission22"));
+		Mission(21, 1);
 		Assert.Equal(5, Application.loadedLevel);
 		Assert.Equal("Argen. : 0", Text("ScoreAI"));
 		Drag();
@@ -23,7 +26,7 @@ public class SoccerTests {
 		Assert.Equal("You\nWin!", Text("winText"));
 		QuitGame();
 		Assert.Same(RatingsScript.rates.Bronze, Find("Mission21Award").GetComponent<Image>().sprite);
-		Assert.True(Find("Mission22").GetComponent<Button>().interactable);
+		Assert.True(Open("Mission22"));
 		Assert.NotNull(Find("SoccerTheme"));
 		Assert.Empty(Engine.Errors);
 	}

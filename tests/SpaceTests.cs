@@ -10,7 +10,10 @@ public class SpaceTests {
 
 	[Fact]
 	public void MissionElevenIsWonAtSevenAndEarnsItsMedal() {
-		StartMission(11, 2);
+		Start();
+		Events();
+		Assert.False(Open("Mission12"));
+		Mission(11, 2);
 		Assert.Equal(4, Application.loadedLevel);
 		Assert.Equal("Pluto : 0", Text("ScoreAI"));
 		Goals("GoalP1", 1);
@@ -18,7 +21,7 @@ public class SpaceTests {
 		Assert.Equal("You\nWin!", Text("winText"));
 		QuitGame();
 		Assert.Same(RatingsScript.rates.Silver, Find("Mission11Award").GetComponent<Image>().sprite);
-		Assert.True(Find("Mission12").GetComponent<Button>().interactable);
+		Assert.True(Open("Mission12"));
 		Assert.NotNull(Find("SpaceTheme"));
 		Assert.Null(Find("EgyptTheme"));
 		Assert.Empty(Engine.Errors);
