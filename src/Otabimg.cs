@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// The options screen's table and type pickers. Tables 1-3 and type 1 are always open; the
-/// unlock flags that VolumeSingleton pushes in open the others.
+/// The options screen's table and type pickers and its sound, goal and vibration controls. Tables
+/// 1-3 and type 1 are always open; the unlock flags that VolumeSingleton pushes in open the others.
 /// </summary>
 public class Otabimg : MonoBehaviour {
 
@@ -78,5 +78,34 @@ public class Otabimg : MonoBehaviour {
 			typepick = type;
 			TableSingleton.tableoptions.typechoice = type;
 		}
+	}
+
+	// The sound and goal sliders and the sound and vibration toggles call these with their new
+	// value; each change is applied and saved at once.
+	public void SoundSliderChange (float value) {
+		SetVolume (value);
+	}
+
+	public void GoalSliderChange (float value) {
+		VolumeSingleton.gameoptions.Goalcount = value;
+		VolumeSingleton.gameoptions.Save ();
+	}
+
+	public void SoundToggleChange (bool isOn) {
+		// Sound shows on only for a volume that is not 0, so switching it on with the slider at 0
+		// gives full volume.
+		float slider = GameObject.Find ("SoundSlider").GetComponent<Slider> ().value;
+		SetVolume (!isOn ? 0f : slider != 0f ? slider : 1f);
+	}
+
+	public void VibrationToggleChange (bool isOn) {
+		VolumeSingleton.gameoptions.VibrationSend = isOn ? 1 : 0;
+		VolumeSingleton.gameoptions.Save ();
+	}
+
+	void SetVolume (float volume) {
+		VolumeSingleton.gameoptions.volumelevel = volume;
+		AudioListener.volume = volume;
+		VolumeSingleton.gameoptions.Save ();
 	}
 }

@@ -69,6 +69,43 @@ public class OptionsTests {
 	}
 
 	[Fact]
+	public void TheSoundGoalAndVibrationControlsReachTheNextMatchAndTheFile() {
+		Start();
+		Options();
+		Otabimg controls = Otabimg.imgoptions;
+		Find("SoundSlider").GetComponent<Slider>().value = 0.4f;
+		controls.SoundSliderChange(0.4f);
+		Find("GoalSlider").GetComponent<Slider>().value = 3f;
+		controls.GoalSliderChange(3f);
+		Find("ToggleVibration").GetComponent<Toggle>().isOn = false;
+		controls.VibrationToggleChange(false);
+		Find("ToggleSound").GetComponent<Toggle>().isOn = false;
+		controls.SoundToggleChange(false);
+		Assert.Equal(0f, AudioListener.volume);
+		Find("ToggleSound").GetComponent<Toggle>().isOn = true;
+		controls.SoundToggleChange(true);
+
+		Find("Thomebutton").SendMessage("OnMouseDown");
+		Engine.Frame();
+		Find("MenuScript").GetComponent<MenuScript>().QuickMatch(Find("EasySingleton"));
+		Engine.Frame(3);
+		Assert.Equal(0.4f, AudioListener.volume);
+		Goals("GoalP2", 3);
+		Assert.Equal("You\nWin!", Text("winText"));
+		Assert.Equal(0, Engine.Vibrations);
+
+		Restart();
+		Assert.Equal(0.4f, AudioListener.volume);
+		Assert.Equal((3f, 0), (VolumeSingleton.gameoptions.Goalcount, VolumeSingleton.gameoptions.VibrationSend));
+		Options();
+		Find("SoundSlider").GetComponent<Slider>().value = 0f;
+		Otabimg.imgoptions.SoundSliderChange(0f);
+		Otabimg.imgoptions.SoundToggleChange(true);
+		Assert.Equal(1f, AudioListener.volume);
+		Assert.Equal(1f, VolumeSingleton.gameoptions.volumelevel);
+	}
+
+	[Fact]
 	public void TheRateButtonOpensTheStoreOnceAndStaysHidden() {
 		SavedOptions();
 		Options();
