@@ -69,6 +69,12 @@ static class Game {
 		Engine.Frame(3);
 	}
 
+	/// <summary>The player's first drag, which starts the opponents, and their first physics step.</summary>
+	public static void Drag() {
+		Engine.HoldPointer(new Vector3(0, -5, 0));
+		Engine.Frame(2);
+	}
+
 	static void Call(object target, string method) => target.GetType().GetMethod(method).Invoke(target, null);
 
 	public static void Goals(string goal, int count, string puck = "Puck1") {

@@ -19,6 +19,15 @@ public class OptionsTests {
 		Engine.Frame(3);
 	}
 
+	/// <summary>The home button back to the menu, then a quick match on easy.</summary>
+	static void HomeToQuickMatch() {
+		Find("Thomebutton").SendMessage("OnMouseDown");
+		Engine.Frame();
+		Assert.Equal(0, Application.loadedLevel);
+		Find("MenuScript").GetComponent<MenuScript>().QuickMatch(Find("EasySingleton"));
+		Engine.Frame(3);
+	}
+
 	static void SavedOptions() {
 		Start();
 		VolumeSingleton options = VolumeSingleton.gameoptions;
@@ -57,11 +66,7 @@ public class OptionsTests {
 		Assert.Equal(picker.picked, Find("Table4").GetComponent<Image>().color);
 		Assert.Equal(picker.normal, Find("Table1").GetComponent<Image>().color);
 
-		Find("Thomebutton").SendMessage("OnMouseDown");
-		Engine.Frame();
-		Assert.Equal(0, Application.loadedLevel);
-		Find("MenuScript").GetComponent<MenuScript>().QuickMatch(Find("EasySingleton"));
-		Engine.Frame(3);
+		HomeToQuickMatch();
 		Assert.NotNull(Find("table4"));
 		Assert.NotNull(Find("Barrier1"));
 		Assert.Equal(5, goalScriptP2.tableS2.targetScore);
@@ -85,10 +90,7 @@ public class OptionsTests {
 		Find("ToggleSound").GetComponent<Toggle>().isOn = true;
 		controls.SoundToggleChange(true);
 
-		Find("Thomebutton").SendMessage("OnMouseDown");
-		Engine.Frame();
-		Find("MenuScript").GetComponent<MenuScript>().QuickMatch(Find("EasySingleton"));
-		Engine.Frame(3);
+		HomeToQuickMatch();
 		Assert.Equal(0.4f, AudioListener.volume);
 		Goals("GoalP2", 3);
 		Assert.Equal("You\nWin!", Text("winText"));

@@ -7,12 +7,6 @@ using static Game;
 public class SoccerTests {
 	static SoccerScoreAIScript Player => SoccerScoreAIScript.tableSO2;
 
-	/// <summary>The player's first drag, which starts the opponents, and their first physics step.</summary>
-	static void Drag() {
-		Engine.HoldPointer(new Vector3(0, -5, 0));
-		Engine.Frame(2);
-	}
-
 	[Fact]
 	public void MissionTwentyOneIsWonAtSevenAndEarnsItsMedal() {
 		Start();

@@ -98,8 +98,7 @@ public class SpaceTests {
 		Assert.NotNull(Find("AIDraggerEB"));
 		Assert.Equal(AIea.EAinstance.AIAttackSpeed, AIeb.EBinstance.AIAttackSpeed);
 		Vector3 a = Find("AIDraggerEA").transform.position;
-		Engine.HoldPointer(new Vector3(0, -5, 0));
-		Engine.Frame(5);
+		Drag();
 		Assert.True(AIea.EAinstance.began && AIeb.EBinstance.began);
 		Assert.NotEqual(a, Find("AIDraggerEA").transform.position);
 	}
