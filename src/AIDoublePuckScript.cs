@@ -14,6 +14,7 @@ public class AIDoublePuckScript : MonoBehaviour {
 	public float AIAttackSpeed, AIDefendSpeed, RecoilTime;
 	private Vector3 PointA, PointB, PointC1, PointC2, PointPuck;
 	public bool hit, began;
+	bool recoiling;
 	public float diffX;
 	// Use this for initialization
 	void Start () {
@@ -31,18 +32,18 @@ public class AIDoublePuckScript : MonoBehaviour {
 		// With both pucks active, a puck at z 10.5 or more is ignored; if neither qualifies the
 		// previous target is kept.
 		if(Puck1.activeInHierarchy && Puck2.activeInHierarchy){
-			if(Puck1.transform.position.z < 10.5f && Puck1.transform.position.z > Puck2.transform.position.z){
+			if(Puck1.transform.position.z < 10.5f && (Puck1.transform.position.z > Puck2.transform.position.z || Puck2.transform.position.z >= 10.5f)){
 				thePuck = Puck1;
-			}else if(Puck2.transform.position.z < 10.5f && Puck2.transform.position.z > Puck1.transform.position.z){
+			}else if(Puck2.transform.position.z < 10.5f && (Puck2.transform.position.z > Puck1.transform.position.z || Puck1.transform.position.z >= 10.5f)){
 				thePuck = Puck2;}
 		} else if(!Puck1.activeInHierarchy){
 			thePuck = Puck2;
 		} else if(!Puck2.activeInHierarchy){
 			thePuck = Puck1;}
 
-		// A new HitTimer starts every physics step while hit is true, so hit clears RecoilTime
-		// after the first one and later timers have no further effect.
-		if(hit) {
+		// One HitTimer runs per hit, so hit clears RecoilTime after it was set.
+		if(hit && !recoiling) {
+			recoiling = true;
 			StartCoroutine(HitTimer());}
 		if(began){
 			PointB = new Vector3(thePuck.transform.position.x, 1, 8.5f); 
@@ -62,7 +63,8 @@ public class AIDoublePuckScript : MonoBehaviour {
 
 	IEnumerator HitTimer(){
 		yield return new WaitForSeconds(RecoilTime);
-		hit = false;}
+		hit = false;
+		recoiling = false;}
 	
 	IEnumerator StuckCorner(){
 		// Nudges toward the puck, then toward the inside point (±2, 9) on the puck's side, every

@@ -15,6 +15,7 @@ public class AITriplePuckScript : MonoBehaviour {
 	private Vector3 PointA, PointB;
 	private Vector3 PointC1, PointC2, PointPuck;
 	public bool hit, began;
+	bool recoiling;
 	public float diffX;
 	// Use this for initialization
 	void Start () {
@@ -29,18 +30,18 @@ public class AITriplePuckScript : MonoBehaviour {
 	}
 	
 	void FixedUpdate () {
-		// Inactive pucks are not skipped here. Ties, or a leader at z 10.5 or more, keep the
-		// previous target, and the first steps fail if none has been picked yet.
-		if(Puck1.transform.position.z < 10.5f && Puck1.transform.position.z > Puck2.transform.position.z && Puck1.transform.position.z > Puck3.transform.position.z){
+		// Inactive pucks and pucks at z 10.5 or more are skipped. A tie keeps the previous target,
+		// and the first steps fail if none has been picked yet.
+		if(Puck1.activeInHierarchy && Puck1.transform.position.z < 10.5f && Ahead(Puck1, Puck2) && Ahead(Puck1, Puck3)){
 			thePuck = Puck1;
-		} else if(Puck2.transform.position.z < 10.5f && Puck2.transform.position.z > Puck1.transform.position.z && Puck2.transform.position.z > Puck3.transform.position.z){
+		} else if(Puck2.activeInHierarchy && Puck2.transform.position.z < 10.5f && Ahead(Puck2, Puck1) && Ahead(Puck2, Puck3)){
 			thePuck = Puck2;
-		} else if(Puck3.transform.position.z < 10.5f && Puck3.transform.position.z > Puck1.transform.position.z && Puck3.transform.position.z > Puck2.transform.position.z){
+		} else if(Puck3.activeInHierarchy && Puck3.transform.position.z < 10.5f && Ahead(Puck3, Puck1) && Ahead(Puck3, Puck2)){
 			thePuck = Puck3;}
 		
-		// A new HitTimer starts every physics step while hit is true, so hit clears RecoilTime
-		// after the first one and later timers have no further effect.
-		if(hit) {
+		// One HitTimer runs per hit, so hit clears RecoilTime after it was set.
+		if(hit && !recoiling) {
+			recoiling = true;
 			StartCoroutine(HitTimer());}
 		if(began){
 			PointB = new Vector3(thePuck.transform.position.x, 1, 8.5f); 
@@ -60,7 +61,12 @@ public class AITriplePuckScript : MonoBehaviour {
 	
 	IEnumerator HitTimer(){
 		yield return new WaitForSeconds(RecoilTime);
-		hit = false;}
+		hit = false;
+		recoiling = false;}
+
+	// True when puck is nearer this goal than other, or other is off or at z 10.5 or more.
+	bool Ahead(GameObject puck, GameObject other){
+		return puck.transform.position.z > other.transform.position.z || !other.activeInHierarchy || other.transform.position.z >= 10.5f;}
 	
 	IEnumerator StuckCorner(){
 		// Nudges toward the puck, then toward the inside point (±2, 9) on the puck's side, every

@@ -26,6 +26,7 @@ public class AIea : MonoBehaviour {
 	Vector3 PointPuck;
 	
 	public bool hit;
+	bool recoiling;
 	public bool began;
 	public float diffX;
 	
@@ -43,10 +44,10 @@ public class AIea : MonoBehaviour {
 	}
 	
 	void FixedUpdate () {
-		if (hit)
+		if (hit && !recoiling)
 		{
-			// Starts a new timer every physics step while hit is set, so hit clears RecoilTime
-			// after the first step, and later timers only rewrite false.
+			// One timer runs per hit, so hit clears RecoilTime after it was set.
+			recoiling = true;
 			StartCoroutine(HitTimer());
 		}
 		//AIdragger
@@ -91,6 +92,7 @@ private IEnumerator HitTimer()
 
 		yield return new WaitForSeconds(RecoilTime);
 		hit = false;
+		recoiling = false;
 		yield break;
 	}
 /// <summary>

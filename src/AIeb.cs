@@ -25,6 +25,7 @@ public class AIeb : MonoBehaviour {
 	Vector3 PointPuck;
 	
 	public bool hit;
+	bool recoiling;
 	public bool began;
 	public float diffX;
 	
@@ -39,10 +40,10 @@ public class AIeb : MonoBehaviour {
 	}
 	
 	void FixedUpdate () {
-		if (hit)
+		if (hit && !recoiling)
 		{
-			// As in AIea, a timer starts on every step while hit holds; the first to finish clears
-			// it.
+			// As in AIea, one timer runs per hit.
+			recoiling = true;
 			StartCoroutine(HitTimer());
 		}
 		//AIdragger
@@ -83,6 +84,7 @@ private IEnumerator HitTimer()
 		
 		yield return new WaitForSeconds(RecoilTime);
 		hit = false;
+		recoiling = false;
 		yield break;
 	}
 /// <summary>

@@ -93,14 +93,13 @@ public class ArcadeItemEnabler : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Only the z term is scaled by deltaTime and it is zero, so these spin a fixed number of
-		// degrees per frame and rotate faster at higher frame rates.
-		Speeder1.transform.Rotate(0.0f, 10.0f, 0.0f * Time.deltaTime);
-		Speeder2.transform.Rotate(0.0f, 10.0f, 0.0f * Time.deltaTime);
-		Slower1.transform.Rotate(0.0f, 1.0f, 0.0f * Time.deltaTime);
-		Slower2.transform.Rotate(0.0f, 1.0f, 0.0f * Time.deltaTime);
-		Propeller1.transform.Rotate(0.0f, 20.0f, 0.0f * Time.deltaTime);
-		Propeller2.transform.Rotate(0.0f, -20.0f, 0.0f * Time.deltaTime);
-		Mill.transform.Rotate(0.0f, -2.0f, 0.0f * Time.deltaTime);
+		// Degrees per second, so the items turn at the same speed at any frame rate.
+		Speeder1.transform.Rotate(0.0f, 10.0f * Time.deltaTime, 0.0f);
+		Speeder2.transform.Rotate(0.0f, 10.0f * Time.deltaTime, 0.0f);
+		Slower1.transform.Rotate(0.0f, 1.0f * Time.deltaTime, 0.0f);
+		Slower2.transform.Rotate(0.0f, 1.0f * Time.deltaTime, 0.0f);
+		Propeller1.transform.Rotate(0.0f, 20.0f * Time.deltaTime, 0.0f);
+		Propeller2.transform.Rotate(0.0f, -20.0f * Time.deltaTime, 0.0f);
+		Mill.transform.Rotate(0.0f, -2.0f * Time.deltaTime, 0.0f);
 	}
 }

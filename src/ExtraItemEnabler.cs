@@ -157,21 +157,20 @@ public class ExtraItemEnabler : MonoBehaviour {
 
 	void Update(){
 		if (Propeller1.activeInHierarchy) {
-			// The angle is a fixed number of degrees per frame, so turning speed follows the frame
-			// rate.
-			Propeller1.transform.Rotate (0, 20.0f, 0 * Time.deltaTime);
-			Propeller2.transform.Rotate (0, -20.0f, 0 * Time.deltaTime);
+			// Degrees per second, so turning speed does not follow the frame rate.
+			Propeller1.transform.Rotate (0, 20.0f * Time.deltaTime, 0);
+			Propeller2.transform.Rotate (0, -20.0f * Time.deltaTime, 0);
 				}
 		if (Speeder1.activeInHierarchy) {
-			Speeder1.transform.Rotate (0, 10.0f, 0 * Time.deltaTime);
-			Speeder2.transform.Rotate (0, 10.0f, 0 * Time.deltaTime);
+			Speeder1.transform.Rotate (0, 10.0f * Time.deltaTime, 0);
+			Speeder2.transform.Rotate (0, 10.0f * Time.deltaTime, 0);
 				}
 		if (Slower1.activeInHierarchy) {
-			Slower1.transform.Rotate (0, 1.0f, 0 * Time.deltaTime);
-			Slower2.transform.Rotate (0, 1.0f, 0 * Time.deltaTime);
+			Slower1.transform.Rotate (0, 1.0f * Time.deltaTime, 0);
+			Slower2.transform.Rotate (0, 1.0f * Time.deltaTime, 0);
 				}
 		if (Whirlpool.activeInHierarchy) {
-			Whirlpool.transform.Rotate (0, -8.0f, 0 * Time.deltaTime);
+			Whirlpool.transform.Rotate (0, -8.0f * Time.deltaTime, 0);
 				}
 	}
 

@@ -43,8 +43,8 @@ public class Mission16SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 6;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 4;
-				// Targets 10, 14 and 18; recoil time is one step slower here than in the other
-				// missions at the same difficulty.
+				// Targets 10, 14 and 18; as in mission 10, recoil time at difficulties 2 and 3 is
+				// one step slower than in the other missions.
 				SpaceScoreP1Script.tableSP1.sXore = 10;
 				SpaceScoreAIScript.tableSP2.sXore = 10;
 			} else if (difficulty == 2){

@@ -83,9 +83,9 @@ public class RoyalItemEnabler : MonoBehaviour {
 	}
 
 	void Update () {
-		// Only the y argument affects rotation, so the turn is a fixed amount per frame.
-		Propeller1.transform.Rotate(0, 20, 0 * Time.deltaTime);
-		Propeller2.transform.Rotate(0, -20, 0 * Time.deltaTime);
-		Whirlpool.transform.Rotate(0, -8, 0 * Time.deltaTime);
+		// Degrees per second about y, so the turn does not follow the frame rate.
+		Propeller1.transform.Rotate(0, 20 * Time.deltaTime, 0);
+		Propeller2.transform.Rotate(0, -20 * Time.deltaTime, 0);
+		Whirlpool.transform.Rotate(0, -8 * Time.deltaTime, 0);
 	}
 }

@@ -8,7 +8,7 @@ public class SlowerScript : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter(Collider collision){
 		if(collision.gameObject.tag == "Puck"){
-			GameObject.FindWithTag("Puck").rigidbody.velocity = (GameObject.FindWithTag ("Puck").rigidbody.velocity.normalized * 2f);
+			collision.gameObject.rigidbody.velocity = (collision.gameObject.rigidbody.velocity.normalized * 2f);
 		}
 	}
 }

@@ -8,7 +8,7 @@ public class SpeederScript : MonoBehaviour
 		{
 			// Direction is kept and the speed is forced to 50, so a slow puck speeds up and a fast
 			// one slows down. A zero velocity stays zero.
-			GameObject.FindWithTag("Puck").rigidbody.velocity=(GameObject.FindWithTag("Puck").rigidbody.velocity.normalized*50f);
+			collision.gameObject.rigidbody.velocity=(collision.gameObject.rigidbody.velocity.normalized*50f);
 
 		}
 		

@@ -7,7 +7,7 @@ public class TeleporterScript : MonoBehaviour
 	
 	void OnTriggerEnter( Collider collision)
 	{
-		puck=GameObject.FindWithTag("Puck");
+		puck=collision.gameObject;
 		if (collision.gameObject.tag=="Puck")
 		{
 				// Mirrors x and moves 1.4 toward the centre line. For example, (2, y, -3) becomes

@@ -7,7 +7,7 @@ public class TeleporterScript2 : MonoBehaviour
 	
 	void OnTriggerEnter( Collider collision)
 	{
-		puck=GameObject.FindWithTag("Puck");
+		puck=collision.gameObject;
 		if (collision.gameObject.tag=="Puck")
 		{
 			// Mirrors x with a 0.4 offset and moves 8 across the centre. For example, (1, y, -5)

@@ -7,7 +7,7 @@ public class TeleporterScript2b : MonoBehaviour
 	
 	void OnTriggerEnter( Collider collision)
 	{
-		puck=GameObject.FindWithTag("Puck");
+		puck=collision.gameObject;
 		if (collision.gameObject.tag=="Puck")
 		{
 			// This is the same jump with the x offset reversed. For example, (1, y, -5) becomes

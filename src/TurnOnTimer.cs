@@ -95,7 +95,9 @@ public class TurnOnTimer : MonoBehaviour
 			{
 				if(half==1)
 				{
-					// The halftime coroutine restarts the clock at 1:00 and sets half to 2.
+					// The clock stops for the break; the halftime coroutine restarts it at 1:00 and
+					// sets half to 2.
+					timerTrigger=false;
 					StartCoroutine (SoccerGame27());
 				}
 				else if(half==2)

@@ -339,10 +339,16 @@ public class VolumeSingleton : MonoBehaviour {
 			// throws instead of being created.
 			bf.Binder = new PlayerDataBinder ();
 			FileStream file = File.Open (Application.persistentDataPath + "/optionInfo.dat" , FileMode.Open);
-			// A corrupt or foreign file throws here and leaves the stream open, stopping Awake
-			// before the singleton is set.
-			PlayerData data = (PlayerData)bf.Deserialize(file);
-			file.Close();
+			// A corrupt or foreign file is read as no file: the stream is closed and every field
+			// keeps its value.
+			PlayerData data;
+			try {
+				data = (PlayerData)bf.Deserialize(file);
+			} catch (SerializationException) {
+				return;
+			} finally {
+				file.Close();
+			}
 			
 			volumelevel = data.volumelevel;
 			Goalcount = data.Goalcount;

@@ -13,7 +13,7 @@ public class WhirlPoolScript : MonoBehaviour
 	{
 		if (collision.gameObject.tag=="Puck")
 		{
-			puck=GameObject.FindWithTag("Puck");
+			puck=collision.gameObject;
 			// The int overload of Random.Range excludes the upper bound, so every index is valid.
 			// x and z are picked independently.
 			puck.transform.position=new Vector3(SpotsX[Random.Range(0,SpotsX.Length)],puck.transform.position.y,SpotsZ[Random.Range(0,SpotsZ.Length)]);

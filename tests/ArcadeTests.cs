@@ -35,6 +35,10 @@ public class ArcadeTests {
 		Assert.Null(Find("Mill"));
 		StartMission(40, 3);
 		Assert.NotNull(Find("Mill"));
+		Goals("GoalAI", 7);
+		float turned = Find("Mill").transform.rotation.eulerAngles.y;
+		Engine.Frame(5);
+		Assert.Equal(turned, Find("Mill").transform.rotation.eulerAngles.y);
 	}
 
 	[Fact]

@@ -1,7 +1,6 @@
 // Issue: the options screen (scene 8) and the options file.
 using System;
 using System.IO;
-using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using UnityEngine.UI;
@@ -125,10 +124,18 @@ public class OptionsTests {
 	}
 
 	[Fact]
-	public void AFileHoldingAnotherTypeIsRefused() {
-		Start();
-		using (FileStream file = File.Create(Application.persistentDataPath + "/optionInfo.dat"))
-			new BinaryFormatter().Serialize(file, new OtherData { volumelevel = 1 });
-		Assert.Throws<SerializationException>(() => VolumeSingleton.gameoptions.Load());
+	public void AFileCutShortOrHoldingAnotherTypeIsReadAsNoFile() {
+		SavedOptions();
+		string path = Application.persistentDataPath + "/optionInfo.dat";
+		File.WriteAllBytes(path, File.ReadAllBytes(path)[..100]);
+		Restart();
+		Assert.Empty(Engine.Errors);
+		Assert.Equal((1f, 7f), (VolumeSingleton.gameoptions.volumelevel, VolumeSingleton.gameoptions.Goalcount));
+
+		using (FileStream file = File.Create(path))
+			new BinaryFormatter().Serialize(file, new OtherData { volumelevel = 0 });
+		Restart();
+		Assert.Empty(Engine.Errors);
+		Assert.Equal(1f, VolumeSingleton.gameoptions.volumelevel);
 	}
 }

@@ -109,9 +109,13 @@ public class SoccerTests {
 		Assert.Null(Find("Puck1"));
 		Engine.Run(1.5f);
 		Assert.Equal("Second Half", Text("FirstSecHalf"));
-		Engine.Run(2f);
+		Engine.Run(1f);
 		Assert.Null(Find("FirstSecHalf"));
 		Assert.Equal(new Vector3(0, 0.045f, 0), Find("Puck1").transform.position);
+		Find("Puck1").transform.position = new Vector3(1, 0.045f, 2);
+		Engine.Run(1f);
+		Assert.Equal(new Vector3(1, 0.045f, 2), Find("Puck1").transform.position);
+		Assert.Equal("0:58", Text("TimerText"));
 		Assert.Equal("", Text("winText"));
 		Engine.Run(60f);
 		Assert.Equal("You\nWin!", Text("winText"));
