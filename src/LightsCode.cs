@@ -76,12 +76,12 @@ public class LightsCode : MonoBehaviour {
 		if(lighten==false){
 			// renderer.materials returns a copy of the array, so the edited array must be assigned
 			// back to take effect.
-			Material[] oziroM = Tab5.renderer.materials; //reference to the tab5 renderer materials
+			Material[] mats = Tab5.renderer.materials; //reference to the tab5 renderer materials
 			// Tab5 needs at least two material slots; slot 1 holds the neon glow only while the
 			// light is off, and turning it on restores MatTab5.
-			oziroM[0] = MatTab4;    //array of materials on Tab5 that are moved where they need to be in order for the redmat and tab4 material to acess the right area
-			oziroM[1] = RedMat;
-			Tab5.renderer.materials = oziroM;
+			mats[0] = MatTab4;    //array of materials on Tab5 that are moved where they need to be in order for the redmat and tab4 material to acess the right area
+			mats[1] = RedMat;
+			Tab5.renderer.materials = mats;
 		}
 	}
 	//method for neon color cyan
@@ -99,10 +99,10 @@ public class LightsCode : MonoBehaviour {
 		Line3.SetColors(NeonCyan,NeonCyan);
 		Line4.SetColors(NeonCyan,NeonCyan);
 		if(lighten==false){
-			Material[] oziroM = Tab5.renderer.materials; //reference to the tab5 renderer materials
-			oziroM[0] = MatTab4; //array of materials on Tab5 that are moved where they need to be in order for the cyanmat and tab4 material to acess the right area
-			oziroM[1] = CyanMat;
-			Tab5.renderer.materials = oziroM;
+			Material[] mats = Tab5.renderer.materials; //reference to the tab5 renderer materials
+			mats[0] = MatTab4; //array of materials on Tab5 that are moved where they need to be in order for the cyanmat and tab4 material to acess the right area
+			mats[1] = CyanMat;
+			Tab5.renderer.materials = mats;
 		}
 	}
 	
@@ -121,10 +121,10 @@ public class LightsCode : MonoBehaviour {
 		Line3.SetColors(NeonLime,NeonLime);
 		Line4.SetColors(NeonLime,NeonLime);
 		if(lighten==false){
-			Material[] oziroM = Tab5.renderer.materials;  //reference to the tab5 renderer materials
-			oziroM[0] = MatTab4;  //array of materials on Tab5 that are moved where they need to be in order for the limemat and tab4 material to acess the right area
-			oziroM[1] = LimeMat;
-			Tab5.renderer.materials = oziroM;
+			Material[] mats = Tab5.renderer.materials;  //reference to the tab5 renderer materials
+			mats[0] = MatTab4;  //array of materials on Tab5 that are moved where they need to be in order for the limemat and tab4 material to acess the right area
+			mats[1] = LimeMat;
+			Tab5.renderer.materials = mats;
 		}
 	}
 	//method for option light on or off
@@ -149,10 +149,10 @@ public class LightsCode : MonoBehaviour {
 			LightSwitch.GetComponent<UnityEngine.UI.Image>().sprite = LigON;//sets the image of the button to a lit bulb to show it's active
 			// lighten starts true in Start whatever MainLight's intensity is.
 			MainLight.light.intensity=0.25f;   //directional light is set back to 0.25
-			Material[] oziroM = Tab5.renderer.materials;
-			oziroM[0]= MatTab4;
-			oziroM[1]=MatTab5;     //table materials are changed to it's default
-			Tab5.renderer.materials = oziroM;
+			Material[] mats = Tab5.renderer.materials;
+			mats[0]= MatTab4;
+			mats[1]=MatTab5;     //table materials are changed to it's default
+			Tab5.renderer.materials = mats;
 			lighten=true;//lighten is set to true
 		}
 	}
