@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Goal trigger for the player's scoring side: each puck that reaches it adds to score1, and when
-/// score1 reaches sXore the match ends as a win.
+/// score1 reaches targetScore the match ends as a win.
 /// </summary>
 public class EgyptScoreAIScript : MonoBehaviour {
 	public static EgyptScoreAIScript tableE2;
@@ -15,12 +15,12 @@ public class EgyptScoreAIScript : MonoBehaviour {
 	public GameObject winText;
 	public int VibrationToggle;
 	public int score1;
-	public int sXore;
+	public int targetScore;
 	public GameObject GameOverscreen;
 	// Use this for initialization
 	void Start () {
 		score1 = 0;
-		// The mission scripts read score1 and set sXore through this static, so it must be
+		// The mission scripts read score1 and set targetScore through this static, so it must be
 		// assigned before their first Update after the level loads.
 		tableE2 = this;
         winText.GetComponent<Text>().text = string.Empty;
@@ -60,9 +60,9 @@ public class EgyptScoreAIScript : MonoBehaviour {
         puck.transform.position = new Vector3(0,.045f,5.25f);
         puck.transform.rotation = Quaternion.identity;  
         puck.rigidbody.velocity = Vector3.zero;
-        // The puck stays inactive once the winning goal is scored. Example: with sXore 5, the
+        // The puck stays inactive once the winning goal is scored. Example: with targetScore 5, the
         // fifth goal leaves the puck hidden.
-        if(score1 < sXore){
+        if(score1 < targetScore){
             puck.SetActive(true);
             PuckEgyptSound.instance.EgTestSfx = true;
         }
@@ -73,7 +73,7 @@ public class EgyptScoreAIScript : MonoBehaviour {
         puck2.transform.position = new Vector3(0,.045f,5.25f);
         puck2.transform.rotation = Quaternion.identity;                
         puck2.rigidbody.velocity = Vector3.zero;
-        if(score1 < sXore){
+        if(score1 < targetScore){
             puck2.SetActive(true);
             PuckEgyptSound2.instance.EgTestSfx = true;
         }
@@ -82,7 +82,7 @@ public class EgyptScoreAIScript : MonoBehaviour {
     {
         Score1.GetComponent<Text>().text = "Player1 : " + score1.ToString();
 		// Uses >= rather than == so a preset or overshooting score still ends the match.
-		if(score1 >= sXore)
+		if(score1 >= targetScore)
 		{
             winText.GetComponent<Text>().text = "You\nWin!";
             // A time scale of zero pauses physics and scaled timers, so pending respawn waits do

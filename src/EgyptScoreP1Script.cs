@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Goal trigger for the opponent's scoring side: score2 counts the opponent's goals, and reaching
-/// sXore ends the match as a loss.
+/// targetScore ends the match as a loss.
 /// </summary>
 public class EgyptScoreP1Script : MonoBehaviour {
 	public static EgyptScoreP1Script tableE1;
@@ -15,7 +15,7 @@ public class EgyptScoreP1Script : MonoBehaviour {
 	public GameObject winText;
 	public int VibrationToggle;
 	public int score2;
-	public int sXore;
+	public int targetScore;
 	public GameObject GameOverscreen;
     public string EnemyName;
 	// Use this for initialization
@@ -64,9 +64,9 @@ public class EgyptScoreP1Script : MonoBehaviour {
         puck.transform.position = new Vector3(0,.045f,-5.25f);
         puck.transform.rotation = Quaternion.identity;  
         puck.rigidbody.velocity = Vector3.zero;
-        // Respawn is compared against this trigger's own sXore. Missions may give the two sides
+        // Respawn is compared against this trigger's own targetScore. Missions may give the two sides
         // different targets, for example 4 here against 5 for the player.
-        if(score2 < sXore){
+        if(score2 < targetScore){
             puck.SetActive(true);
             PuckEgyptSound.instance.EgTestSfx = true;
         }
@@ -77,7 +77,7 @@ public class EgyptScoreP1Script : MonoBehaviour {
         puck2.transform.position = new Vector3(0,.045f,-5.25f);
         puck2.transform.rotation = Quaternion.identity;
         puck2.rigidbody.velocity = Vector3.zero;
-        if(score2 < sXore){
+        if(score2 < targetScore){
             puck2.SetActive(true);
             PuckEgyptSound2.instance.EgTestSfx = true;
         }
@@ -87,7 +87,7 @@ public class EgyptScoreP1Script : MonoBehaviour {
     {
 		ScoreAI.GetComponent<Text>().text = EnemyName + " : " + score2.ToString();
 		// Reaching the opponent's target shows the loss text and pauses the game.
-		if(score2 >= sXore)
+		if(score2 >= targetScore)
 		{
             winText.GetComponent<Text>().text = "You\nlose";
             Time.timeScale = 0;

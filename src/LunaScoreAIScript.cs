@@ -20,7 +20,7 @@ public class LunaScoreAIScript : MonoBehaviour {
 	public int VibrationToggle;
 	
 	public int score1;
-	public int sXore;
+	public int targetScore;
 
 	public GameObject GameOverscreen;
 	public bool BadMat;
@@ -74,7 +74,7 @@ public class LunaScoreAIScript : MonoBehaviour {
 		
 		// Once the target score is reached the puck stays hidden, so play cannot resume behind the
 		// game-over screen.
-		if(score1 < sXore) {
+		if(score1 < targetScore) {
 			puck.SetActive (true);
 			puckLunaSound.instance.ArTestSfx = true;
 		}	
@@ -85,7 +85,7 @@ public class LunaScoreAIScript : MonoBehaviour {
 		
 		// Freezing timeScale also stops WaitForSeconds, so a pending respawn waits until time is
 		// restored.
-		if (score1 >= sXore) {
+		if (score1 >= targetScore) {
 			winText.GetComponent<Text>().text = "You\nWin!";	
 			Time.timeScale = 0;
 			GameOverscreen.SetActive(true);

@@ -20,7 +20,7 @@ public class LunaScoreP1Script : MonoBehaviour {
 	public int VibrationToggle;
 	
 	public int score2;
-	public int sXore;
+	public int targetScore;
 
 	public GameObject GameOverscreen;
 	public string EnemyName;
@@ -63,8 +63,8 @@ public class LunaScoreP1Script : MonoBehaviour {
 		puck.transform.rotation = Quaternion.identity;
 		puck.rigidbody.velocity = Vector3.zero;
 		
-		// The puck stays inactive once score2 reaches sXore, ending play.
-		if(score2 < sXore) {
+		// The puck stays inactive once score2 reaches targetScore, ending play.
+		if(score2 < targetScore) {
 			puck.SetActive (true);
 			puckLunaSound.instance.ArTestSfx = true;
 		}	
@@ -75,7 +75,7 @@ public class LunaScoreP1Script : MonoBehaviour {
 	public void setScore2text() {
 		ScoreAI.GetComponent<Text>().text = EnemyName+" : " + score2.ToString();
 
-		if (score2 >= sXore) {
+		if (score2 >= targetScore) {
 			winText.GetComponent<Text>().text = "You\nlose";	
 			Time.timeScale = 0;
 			GameOverscreen.SetActive(true);

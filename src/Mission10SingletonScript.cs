@@ -45,8 +45,8 @@ public class Mission10SingletonScript : MonoBehaviour {
                 AI.instance.diffX = 5f;
                 // The opponent's target is 4 and the player's is 5, so the player needs one goal
                 // more than Ra.
-                EgyptScoreP1Script.tableE1.sXore = 4;
-                EgyptScoreAIScript.tableE2.sXore = 5;
+                EgyptScoreP1Script.tableE1.targetScore = 4;
+                EgyptScoreAIScript.tableE2.targetScore = 5;
                 // The timer is 1:30 on easy, 1:15 on medium and 1:00 on hard.
                 TurnOnTimer.timerswitch.seconds = 30;
                 TurnOnTimer.timerswitch.minutes = 1;
@@ -56,8 +56,8 @@ public class Mission10SingletonScript : MonoBehaviour {
                 AI.instance.AIDefendSpeed = 8;
                 AI.instance.RecoilTime = 0.5f;
                 AI.instance.diffX = 3f;
-                EgyptScoreP1Script.tableE1.sXore = 4;
-                EgyptScoreAIScript.tableE2.sXore = 5;
+                EgyptScoreP1Script.tableE1.targetScore = 4;
+                EgyptScoreAIScript.tableE2.targetScore = 5;
                 TurnOnTimer.timerswitch.seconds = 15;
                 TurnOnTimer.timerswitch.minutes = 1;
             }
@@ -66,8 +66,8 @@ public class Mission10SingletonScript : MonoBehaviour {
                 AI.instance.AIDefendSpeed = 10;
                 AI.instance.RecoilTime = 0.4f;
                 AI.instance.diffX = 2f;
-                EgyptScoreP1Script.tableE1.sXore = 4;
-                EgyptScoreAIScript.tableE2.sXore = 5;
+                EgyptScoreP1Script.tableE1.targetScore = 4;
+                EgyptScoreAIScript.tableE2.targetScore = 5;
                 TurnOnTimer.timerswitch.seconds = 0;
                 TurnOnTimer.timerswitch.minutes = 1;
             }

@@ -58,8 +58,8 @@ public class Mission12SingletonScript : MonoBehaviour {
 				AIeb.EBinstance.RecoilTime = 0.5f;
 				AIea.EAinstance.diffX = 4;
 				AIeb.EBinstance.diffX = 4;
-				SpaceScoreP1Script.tableSP1.sXore = 7;
-				SpaceScoreAIScript.tableSP2.sXore = 7;
+				SpaceScoreP1Script.tableSP1.targetScore = 7;
+				SpaceScoreAIScript.tableSP2.targetScore = 7;
 			} else if (difficulty == 2){
 				AIea.EAinstance.AIAttackSpeed = 20;
 				AIeb.EBinstance.AIAttackSpeed = 20;
@@ -69,8 +69,8 @@ public class Mission12SingletonScript : MonoBehaviour {
 				AIeb.EBinstance.RecoilTime = 0.4f;
 				AIea.EAinstance.diffX = 3;
 				AIeb.EBinstance.diffX = 3;
-				SpaceScoreP1Script.tableSP1.sXore = 8;
-				SpaceScoreAIScript.tableSP2.sXore = 8;
+				SpaceScoreP1Script.tableSP1.targetScore = 8;
+				SpaceScoreAIScript.tableSP2.targetScore = 8;
 			} else if (difficulty == 3){ 
 				AIea.EAinstance.AIAttackSpeed = 24;
 				AIeb.EBinstance.AIAttackSpeed = 24;
@@ -80,8 +80,8 @@ public class Mission12SingletonScript : MonoBehaviour {
 				AIeb.EBinstance.RecoilTime = 0.3f;
 				AIea.EAinstance.diffX = 2;
 				AIeb.EBinstance.diffX = 2;
-				SpaceScoreP1Script.tableSP1.sXore = 9;
-				SpaceScoreAIScript.tableSP2.sXore = 9;
+				SpaceScoreP1Script.tableSP1.targetScore = 9;
+				SpaceScoreAIScript.tableSP2.targetScore = 9;
 			}
 			SpaceScoreP1Script.tableSP1.EnemyName = "Mars";
 			SpaceScoreP1Script.tableSP1.SetScore();
@@ -89,7 +89,7 @@ public class Mission12SingletonScript : MonoBehaviour {
 		}
 		
 		// Win is latched while in the match; a later drop in score1 does not undo it.
-		if (insideGame == true && SpaceScoreAIScript.tableSP2.score1 >= SpaceScoreAIScript.tableSP2.sXore) {
+		if (insideGame == true && SpaceScoreAIScript.tableSP2.score1 >= SpaceScoreAIScript.tableSP2.targetScore) {
 			gameWon = true;
 		}
 		

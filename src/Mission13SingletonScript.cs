@@ -44,22 +44,22 @@ public class Mission13SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 8;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 4;
-				SpaceScoreP1Script.tableSP1.sXore = 4;
-				SpaceScoreAIScript.tableSP2.sXore = 4;
+				SpaceScoreP1Script.tableSP1.targetScore = 4;
+				SpaceScoreAIScript.tableSP2.targetScore = 4;
 			} else if (difficulty == 2){
 				AI.instance.AIAttackSpeed = 20;
 				AI.instance.AIDefendSpeed = 8;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 3;
-				SpaceScoreP1Script.tableSP1.sXore = 6;
-				SpaceScoreAIScript.tableSP2.sXore = 6;
+				SpaceScoreP1Script.tableSP1.targetScore = 6;
+				SpaceScoreAIScript.tableSP2.targetScore = 6;
 			} else if (difficulty == 3){ 
 				AI.instance.AIAttackSpeed = 24;
 				AI.instance.AIDefendSpeed = 10;
 				AI.instance.RecoilTime = 0.3f;
 				AI.instance.diffX = 1;
-				SpaceScoreP1Script.tableSP1.sXore = 8;
-				SpaceScoreAIScript.tableSP2.sXore = 8;
+				SpaceScoreP1Script.tableSP1.targetScore = 8;
+				SpaceScoreAIScript.tableSP2.targetScore = 8;
 			}
 			// Sets the computer-side goal to level 13, which adds one to attack and defence speed
 			// per player goal.
@@ -70,7 +70,7 @@ public class Mission13SingletonScript : MonoBehaviour {
 		}
 		
 		// Win is latched while in the match; a later drop in score1 does not undo it.
-		if (insideGame == true && SpaceScoreAIScript.tableSP2.score1 >= SpaceScoreAIScript.tableSP2.sXore) {
+		if (insideGame == true && SpaceScoreAIScript.tableSP2.score1 >= SpaceScoreAIScript.tableSP2.targetScore) {
 			gameWon = true;
 		}
 		

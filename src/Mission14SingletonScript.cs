@@ -43,22 +43,22 @@ public class Mission14SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 6;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 4;
-				SpaceScoreP1Script.tableSP1.sXore = 7;
-				SpaceScoreAIScript.tableSP2.sXore = 7;
+				SpaceScoreP1Script.tableSP1.targetScore = 7;
+				SpaceScoreAIScript.tableSP2.targetScore = 7;
 			} else if (difficulty == 2){
 				AI.instance.AIAttackSpeed = 20;
 				AI.instance.AIDefendSpeed = 8;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 3;
-				SpaceScoreP1Script.tableSP1.sXore = 7;
-				SpaceScoreAIScript.tableSP2.sXore = 7;
+				SpaceScoreP1Script.tableSP1.targetScore = 7;
+				SpaceScoreAIScript.tableSP2.targetScore = 7;
 			} else if (difficulty == 3){ 
 				AI.instance.AIAttackSpeed = 24;
 				AI.instance.AIDefendSpeed = 10;
 				AI.instance.RecoilTime = 0.3f;
 				AI.instance.diffX = 2;
-				SpaceScoreP1Script.tableSP1.sXore = 7;
-				SpaceScoreAIScript.tableSP2.sXore = 7;
+				SpaceScoreP1Script.tableSP1.targetScore = 7;
+				SpaceScoreAIScript.tableSP2.targetScore = 7;
 			}
 			// Sets the player-side goal to level 14, so each opponent goal gives two points
 			// against a target of 7.
@@ -69,7 +69,7 @@ public class Mission14SingletonScript : MonoBehaviour {
 		}
 		
 		// Win is latched while in the match; a later drop in score1 does not undo it.
-		if (insideGame == true && SpaceScoreAIScript.tableSP2.score1 >= SpaceScoreAIScript.tableSP2.sXore) {
+		if (insideGame == true && SpaceScoreAIScript.tableSP2.score1 >= SpaceScoreAIScript.tableSP2.targetScore) {
 			gameWon = true;
 		}
 		

@@ -43,8 +43,8 @@ public class Mission15SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 6;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 4;
-				SpaceScoreP1Script.tableSP1.sXore = 10;
-				SpaceScoreAIScript.tableSP2.sXore = 10;
+				SpaceScoreP1Script.tableSP1.targetScore = 10;
+				SpaceScoreAIScript.tableSP2.targetScore = 10;
 				// Head start of 3, 5 or 8 out of 10 by difficulty; it is displayed through the
 				// SetScore call below.
 				SpaceScoreP1Script.tableSP1.score2 = 3;
@@ -53,16 +53,16 @@ public class Mission15SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 8;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 3;
-				SpaceScoreP1Script.tableSP1.sXore = 10;
-				SpaceScoreAIScript.tableSP2.sXore = 10;
+				SpaceScoreP1Script.tableSP1.targetScore = 10;
+				SpaceScoreAIScript.tableSP2.targetScore = 10;
 				SpaceScoreP1Script.tableSP1.score2 = 5;
 			} else if (difficulty == 3){ 
 				AI.instance.AIAttackSpeed = 24;
 				AI.instance.AIDefendSpeed = 10;
 				AI.instance.RecoilTime = 0.3f;
 				AI.instance.diffX = 2;
-				SpaceScoreP1Script.tableSP1.sXore = 10;
-				SpaceScoreAIScript.tableSP2.sXore = 10;
+				SpaceScoreP1Script.tableSP1.targetScore = 10;
+				SpaceScoreAIScript.tableSP2.targetScore = 10;
 				SpaceScoreP1Script.tableSP1.score2 = 8;
 			}
 			SpaceScoreP1Script.tableSP1.EnemyName = "Venus";
@@ -71,7 +71,7 @@ public class Mission15SingletonScript : MonoBehaviour {
 		}
 		
 		// Win is latched while in the match; a later drop in score1 does not undo it.
-		if (insideGame == true && SpaceScoreAIScript.tableSP2.score1 >= SpaceScoreAIScript.tableSP2.sXore) {
+		if (insideGame == true && SpaceScoreAIScript.tableSP2.score1 >= SpaceScoreAIScript.tableSP2.targetScore) {
 			gameWon = true;
 		}
 		

@@ -45,22 +45,22 @@ public class Mission16SingletonScript : MonoBehaviour {
 				AI.instance.diffX = 4;
 				// Targets 10, 14 and 18; as in mission 10, recoil time at difficulties 2 and 3 is
 				// one step slower than in the other missions.
-				SpaceScoreP1Script.tableSP1.sXore = 10;
-				SpaceScoreAIScript.tableSP2.sXore = 10;
+				SpaceScoreP1Script.tableSP1.targetScore = 10;
+				SpaceScoreAIScript.tableSP2.targetScore = 10;
 			} else if (difficulty == 2){
 				AI.instance.AIAttackSpeed = 20;
 				AI.instance.AIDefendSpeed = 8;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 3;
-				SpaceScoreP1Script.tableSP1.sXore = 14;
-				SpaceScoreAIScript.tableSP2.sXore = 14;
+				SpaceScoreP1Script.tableSP1.targetScore = 14;
+				SpaceScoreAIScript.tableSP2.targetScore = 14;
 			} else if (difficulty == 3){ 
 				AI.instance.AIAttackSpeed = 24;
 				AI.instance.AIDefendSpeed = 10;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 2;
-				SpaceScoreP1Script.tableSP1.sXore = 18;
-				SpaceScoreAIScript.tableSP2.sXore = 18;
+				SpaceScoreP1Script.tableSP1.targetScore = 18;
+				SpaceScoreAIScript.tableSP2.targetScore = 18;
 			}
 			SpaceScoreP1Script.tableSP1.EnemyName = "Sirius";
 			SpaceScoreP1Script.tableSP1.SetScore();
@@ -68,7 +68,7 @@ public class Mission16SingletonScript : MonoBehaviour {
 		}
 		
 		// Win is latched while in the match; a later drop in score1 does not undo it.
-		if (insideGame == true && SpaceScoreAIScript.tableSP2.score1 >= SpaceScoreAIScript.tableSP2.sXore) {
+		if (insideGame == true && SpaceScoreAIScript.tableSP2.score1 >= SpaceScoreAIScript.tableSP2.targetScore) {
 			gameWon = true;
 		}
 		

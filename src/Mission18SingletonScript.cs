@@ -53,22 +53,22 @@ public class Mission18SingletonScript : MonoBehaviour {
 				AIDoublePuckScript.instance.AIDefendSpeed = 8;
 				AIDoublePuckScript.instance.RecoilTime = 0.5f;
 				AIDoublePuckScript.instance.diffX = 4;
-				SpaceScoreP1Script.tableSP1.sXore = 10;
-				SpaceScoreAIScript.tableSP2.sXore = 10;
+				SpaceScoreP1Script.tableSP1.targetScore = 10;
+				SpaceScoreAIScript.tableSP2.targetScore = 10;
 			} else if (difficulty == 2){
 				AIDoublePuckScript.instance.AIAttackSpeed = 22;
 				AIDoublePuckScript.instance.AIDefendSpeed = 10;
 				AIDoublePuckScript.instance.RecoilTime = 0.4f;
 				AIDoublePuckScript.instance.diffX = 3;
-				SpaceScoreP1Script.tableSP1.sXore = 10;
-				SpaceScoreAIScript.tableSP2.sXore = 10;
+				SpaceScoreP1Script.tableSP1.targetScore = 10;
+				SpaceScoreAIScript.tableSP2.targetScore = 10;
 			} else if (difficulty == 3){ 
 				AIDoublePuckScript.instance.AIAttackSpeed = 26;
 				AIDoublePuckScript.instance.AIDefendSpeed = 12;
 				AIDoublePuckScript.instance.RecoilTime = 0.3f;
 				AIDoublePuckScript.instance.diffX = 2;
-				SpaceScoreP1Script.tableSP1.sXore = 10;
-				SpaceScoreAIScript.tableSP2.sXore = 10;
+				SpaceScoreP1Script.tableSP1.targetScore = 10;
+				SpaceScoreAIScript.tableSP2.targetScore = 10;
 			}
 			SpaceScoreP1Script.tableSP1.EnemyName = "Deimos";
 			SpaceScoreP1Script.tableSP1.SetScore();
@@ -76,7 +76,7 @@ public class Mission18SingletonScript : MonoBehaviour {
 		}
 		
 		// Win is latched while in the match; a later drop in score1 does not undo it.
-		if (insideGame == true && SpaceScoreAIScript.tableSP2.score1 >= SpaceScoreAIScript.tableSP2.sXore) {
+		if (insideGame == true && SpaceScoreAIScript.tableSP2.score1 >= SpaceScoreAIScript.tableSP2.targetScore) {
 			gameWon = true;
 		}
 		

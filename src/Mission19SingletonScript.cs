@@ -57,8 +57,8 @@ public bool returningAwards;
 				AI.instance.AIDefendSpeed=6f;
 				AI.instance.RecoilTime=.5f;
 				AI.instance.diffX=4f;
-				SpaceScoreP1Script.tableSP1.sXore=2;
-				SpaceScoreAIScript.tableSP2.sXore=2;
+				SpaceScoreP1Script.tableSP1.targetScore=2;
+				SpaceScoreAIScript.tableSP2.targetScore=2;
 			}
 			else if (difficulty==2)
 			{
@@ -66,8 +66,8 @@ public bool returningAwards;
 				AI.instance.AIDefendSpeed=8f;
 				AI.instance.RecoilTime=.4f;
 				AI.instance.diffX=3f;
-				SpaceScoreP1Script.tableSP1.sXore=2;
-				SpaceScoreAIScript.tableSP2.sXore=3;
+				SpaceScoreP1Script.tableSP1.targetScore=2;
+				SpaceScoreAIScript.tableSP2.targetScore=3;
 			}
 			else if (difficulty==3)
 			{
@@ -75,8 +75,8 @@ public bool returningAwards;
 				AI.instance.AIDefendSpeed=10f;
 				AI.instance.RecoilTime=.3f;
 				AI.instance.diffX=2f;
-				SpaceScoreP1Script.tableSP1.sXore=2;
-				SpaceScoreAIScript.tableSP2.sXore=4;
+				SpaceScoreP1Script.tableSP1.targetScore=2;
+				SpaceScoreAIScript.tableSP2.targetScore=4;
 			}
 			SpaceScoreAIScript.tableSP2.Gamelevel=19;
 			SpaceScoreP1Script.tableSP1.Gamelevel=19;
@@ -88,7 +88,7 @@ public bool returningAwards;
 		if (insideGame)
 		{
 			// gameWon is never reset, so reaching the target once counts even if play goes on.
-			if(SpaceScoreAIScript.tableSP2.score1>=SpaceScoreAIScript.tableSP2.sXore)
+			if(SpaceScoreAIScript.tableSP2.score1>=SpaceScoreAIScript.tableSP2.targetScore)
 			{
 				gameWon=true;
 			}

@@ -51,24 +51,24 @@ public class Mission1SingletonScript : MonoBehaviour {
                 AI.instance.AIDefendSpeed = 6;
                 AI.instance.RecoilTime = 0.5f;
                 AI.instance.diffX = 5f;
-                EgyptScoreP1Script.tableE1.sXore = 7;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 7;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
             }
             else if(difficulty == 2){
                 AI.instance.AIAttackSpeed = 16;
                 AI.instance.AIDefendSpeed = 8;
                 AI.instance.RecoilTime = 0.5f;
                 AI.instance.diffX = 3f;
-                EgyptScoreP1Script.tableE1.sXore = 7;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 7;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
             }
             else if(difficulty == 3){
                 AI.instance.AIAttackSpeed = 20;
                 AI.instance.AIDefendSpeed = 10;
                 AI.instance.RecoilTime = 0.4f;
                 AI.instance.diffX = 2f;
-                EgyptScoreP1Script.tableE1.sXore = 7;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 7;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
             }
             EgyptScoreP1Script.tableE1.EnemyName = "Osiris";
             EgyptScoreP1Script.tableE1.SetScore();
@@ -76,7 +76,7 @@ public class Mission1SingletonScript : MonoBehaviour {
         }
         // The win is polled every frame from the player's score. Once set, gameWon stays true
         // because nothing clears it until the object is destroyed.
-        if(insideGame && EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.sXore){
+        if(insideGame && EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.targetScore){
             gameWon = true;
         }
         if(returningAwards){

@@ -55,8 +55,8 @@ public bool returningAwards;
 				AI.instance.AIDefendSpeed=6f;
 				AI.instance.RecoilTime=.5f;
 				AI.instance.diffX=4f;
-				SpaceScoreP1Script.tableSP1.sXore=6;
-				SpaceScoreAIScript.tableSP2.sXore=6;
+				SpaceScoreP1Script.tableSP1.targetScore=6;
+				SpaceScoreAIScript.tableSP2.targetScore=6;
 			}
 			else if (difficulty==2)
 			{
@@ -64,8 +64,8 @@ public bool returningAwards;
 				AI.instance.AIDefendSpeed=6f;
 				AI.instance.RecoilTime=.4f;
 				AI.instance.diffX=3f;
-				SpaceScoreP1Script.tableSP1.sXore=8;
-				SpaceScoreAIScript.tableSP2.sXore=8;
+				SpaceScoreP1Script.tableSP1.targetScore=8;
+				SpaceScoreAIScript.tableSP2.targetScore=8;
 			}
 			else if (difficulty==3)
 			{
@@ -73,8 +73,8 @@ public bool returningAwards;
 				AI.instance.AIDefendSpeed=6f;
 				AI.instance.RecoilTime=.3f;
 				AI.instance.diffX=2f;
-				SpaceScoreP1Script.tableSP1.sXore=10;
-				SpaceScoreAIScript.tableSP2.sXore=10;
+				SpaceScoreP1Script.tableSP1.targetScore=10;
+				SpaceScoreAIScript.tableSP2.targetScore=10;
 			}
 			SpaceScoreP1Script.tableSP1.Gamelevel=20;
 			SpaceScoreAIScript.tableSP2.Gamelevel=20;
@@ -87,7 +87,7 @@ public bool returningAwards;
 		if (insideGame)
 		{
 			// Once set, gameWon stays true for the rest of the match.
-			if(SpaceScoreAIScript.tableSP2.score1>=SpaceScoreAIScript.tableSP2.sXore)
+			if(SpaceScoreAIScript.tableSP2.score1>=SpaceScoreAIScript.tableSP2.targetScore)
 			{
 				gameWon=true;
 			}

@@ -50,22 +50,22 @@ public class Mission21SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 6.0f;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 4.0f;
-				SoccerScoreP1Script.tableSO1.sXore = 7;
-				SoccerScoreAIScript.tableSO2.sXore = 7;
+				SoccerScoreP1Script.tableSO1.targetScore = 7;
+				SoccerScoreAIScript.tableSO2.targetScore = 7;
 			} else if(difficulty == 2){
 				AI.instance.AIAttackSpeed = 20.0f;
 				AI.instance.AIDefendSpeed = 8.0f;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 3.0f;
-				SoccerScoreP1Script.tableSO1.sXore = 7;
-				SoccerScoreAIScript.tableSO2.sXore = 7;
+				SoccerScoreP1Script.tableSO1.targetScore = 7;
+				SoccerScoreAIScript.tableSO2.targetScore = 7;
 			} else if(difficulty == 3){
 				AI.instance.AIAttackSpeed = 24.0f;
 				AI.instance.AIDefendSpeed = 10.0f;
 				AI.instance.RecoilTime = 0.3f;
 				AI.instance.diffX = 2.0f;
-				SoccerScoreP1Script.tableSO1.sXore = 7;
-				SoccerScoreAIScript.tableSO2.sXore = 7;
+				SoccerScoreP1Script.tableSO1.targetScore = 7;
+				SoccerScoreAIScript.tableSO2.targetScore = 7;
 			}
 			SoccerScoreP1Script.tableSO1.EnemyName = "Argen.";
 			SoccerScoreP1Script.tableSO1.SetScore();
@@ -84,7 +84,7 @@ public class Mission21SingletonScript : MonoBehaviour {
 		if(insideGame){
 			// A win is latched while in the match, so it still counts after the scores reset on
 			// leaving the scene.
-			if(SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.sXore){
+			if(SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.targetScore){
 				gameWon = true;
 			}
 		}

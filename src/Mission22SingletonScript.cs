@@ -43,8 +43,8 @@ public class Mission22SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 6.0f;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 4.0f;
-				SoccerScoreP1Script.tableSO1.sXore = 7;
-				SoccerScoreAIScript.tableSO2.sXore = 7;
+				SoccerScoreP1Script.tableSO1.targetScore = 7;
+				SoccerScoreAIScript.tableSO2.targetScore = 7;
 				// The height rises with difficulty (1.07, 1.22, 1.5) to match the bigger scale.
 				EnableComponents.instance.Striker2.transform.position = new Vector3(0,1.07f,9);
 				// Scale is added onto the current scale, not set; at difficulty 3 each axis grows
@@ -55,8 +55,8 @@ public class Mission22SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 8.0f;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 3.0f;
-				SoccerScoreP1Script.tableSO1.sXore = 7;
-				SoccerScoreAIScript.tableSO2.sXore = 7;
+				SoccerScoreP1Script.tableSO1.targetScore = 7;
+				SoccerScoreAIScript.tableSO2.targetScore = 7;
 				EnableComponents.instance.Striker2.transform.position = new Vector3(0,1.22f,9);
 				EnableComponents.instance.Striker2.transform.localScale += new Vector3(0.1f,0.1f,0.1f);
 			} else if(difficulty == 3){
@@ -64,8 +64,8 @@ public class Mission22SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 10.0f;
 				AI.instance.RecoilTime = 0.3f;
 				AI.instance.diffX = 2.0f;
-				SoccerScoreP1Script.tableSO1.sXore = 7;
-				SoccerScoreAIScript.tableSO2.sXore = 7;
+				SoccerScoreP1Script.tableSO1.targetScore = 7;
+				SoccerScoreAIScript.tableSO2.targetScore = 7;
 				EnableComponents.instance.Striker2.transform.position = new Vector3(0,1.5f,9);
 				EnableComponents.instance.Striker2.transform.localScale += new Vector3(0.2f,0.2f,0.2f);
 			}
@@ -86,8 +86,8 @@ public class Mission22SingletonScript : MonoBehaviour {
 		}
 		
 		if(insideGame){
-			// The player wins by reaching sXore; losing sets no flag, and gameWon stays false.
-			if(SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.sXore){
+			// The player wins by reaching targetScore; losing sets no flag, and gameWon stays false.
+			if(SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.targetScore){
 				gameWon = true;
 			}
 		}

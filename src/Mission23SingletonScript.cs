@@ -55,23 +55,23 @@ public class Mission23SingletonScript : MonoBehaviour {
 				AIfreekick.instance.diffX = 4.0f;
 				// The player's target rises with difficulty (10, 12, 14); the opponent target of
 				// 20 is out of reach because its goal is switched off.
-				SoccerScoreAIScript.tableSO2.sXore = 10;
-				SoccerScoreP1Script.tableSO1.sXore = 20;
+				SoccerScoreAIScript.tableSO2.targetScore = 10;
+				SoccerScoreP1Script.tableSO1.targetScore = 20;
 				// Every difficulty gets a two-minute clock.
 				TurnOnTimer.timerswitch.seconds = 0;
 				TurnOnTimer.timerswitch.minutes = 2;
 			} else if(difficulty == 2){
 				AIfreekick.instance.AIDefendSpeed = 14.0f;
 				AIfreekick.instance.diffX = 4.0f;
-				SoccerScoreAIScript.tableSO2.sXore = 12;
-				SoccerScoreP1Script.tableSO1.sXore = 20;
+				SoccerScoreAIScript.tableSO2.targetScore = 12;
+				SoccerScoreP1Script.tableSO1.targetScore = 20;
 				TurnOnTimer.timerswitch.seconds = 0;
 				TurnOnTimer.timerswitch.minutes = 2;
 			} else if(difficulty == 3){
 				AIfreekick.instance.AIDefendSpeed = 18.0f;
 				AIfreekick.instance.diffX = 4.0f;
-				SoccerScoreAIScript.tableSO2.sXore = 14;
-				SoccerScoreP1Script.tableSO1.sXore = 20;
+				SoccerScoreAIScript.tableSO2.targetScore = 14;
+				SoccerScoreP1Script.tableSO1.targetScore = 20;
 				TurnOnTimer.timerswitch.seconds = 0;
 				TurnOnTimer.timerswitch.minutes = 2;
 			}
@@ -92,7 +92,7 @@ public class Mission23SingletonScript : MonoBehaviour {
 		
 		if(insideGame){
 			// The player wins only by reaching the target before the timer ends the match.
-			if(SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.sXore){
+			if(SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.targetScore){
 				gameWon = true;
 			}
 		}

@@ -51,22 +51,22 @@ public class Mission24SingletonScript : MonoBehaviour {
 				AITriplePuckScript.instance.RecoilTime = 0.5f;
 				AITriplePuckScript.instance.diffX = 4.0f;
 				// Both sides need 10 goals at every difficulty; only the AI speeds change.
-				SoccerScoreP1Script.tableSO1.sXore = 10;
-				SoccerScoreAIScript.tableSO2.sXore = 10;
+				SoccerScoreP1Script.tableSO1.targetScore = 10;
+				SoccerScoreAIScript.tableSO2.targetScore = 10;
 			} else if(difficulty == 2){
 				AITriplePuckScript.instance.AIAttackSpeed = 20.0f;
 				AITriplePuckScript.instance.AIDefendSpeed = 8.0f;
 				AITriplePuckScript.instance.RecoilTime = 0.4f;
 				AITriplePuckScript.instance.diffX = 3.0f;
-				SoccerScoreP1Script.tableSO1.sXore = 10;
-				SoccerScoreAIScript.tableSO2.sXore = 10;
+				SoccerScoreP1Script.tableSO1.targetScore = 10;
+				SoccerScoreAIScript.tableSO2.targetScore = 10;
 			} else if(difficulty == 3){
 				AITriplePuckScript.instance.AIAttackSpeed = 24.0f;
 				AITriplePuckScript.instance.AIDefendSpeed = 10.0f;
 				AITriplePuckScript.instance.RecoilTime = 0.3f;
 				AITriplePuckScript.instance.diffX = 2.0f;
-				SoccerScoreP1Script.tableSO1.sXore = 10;
-				SoccerScoreAIScript.tableSO2.sXore = 10;
+				SoccerScoreP1Script.tableSO1.targetScore = 10;
+				SoccerScoreAIScript.tableSO2.targetScore = 10;
 			}
 			SoccerScoreP1Script.tableSO1.EnemyName = "Greece";
 			SoccerScoreP1Script.tableSO1.SetScore();
@@ -83,7 +83,7 @@ public class Mission24SingletonScript : MonoBehaviour {
 		if(insideGame){
 			// With three balls in play several goals can land in one frame; the win latches as
 			// soon as the count reaches the target.
-			if(SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.sXore){
+			if(SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.targetScore){
 				gameWon = true;
 			}
 		}

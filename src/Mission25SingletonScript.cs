@@ -48,8 +48,8 @@ public class Mission25SingletonScript : MonoBehaviour {
 				AI.instance.diffX = 4f;
 				// Both score tables get the same target, because the win check below reads the
 				// value from the AI-side table.
-				SoccerScoreP1Script.tableSO1.sXore = 7; // how much to win
-				SoccerScoreAIScript.tableSO2.sXore = 7;
+				SoccerScoreP1Script.tableSO1.targetScore = 7; // how much to win
+				SoccerScoreAIScript.tableSO2.targetScore = 7;
 			}
 			else if(difficulty == 2){
 				// Setting Ai values for Normal
@@ -57,8 +57,8 @@ public class Mission25SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 8f;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 3f;
-				SoccerScoreP1Script.tableSO1.sXore = 7; // how much to win
-				SoccerScoreAIScript.tableSO2.sXore = 7;
+				SoccerScoreP1Script.tableSO1.targetScore = 7; // how much to win
+				SoccerScoreAIScript.tableSO2.targetScore = 7;
 			}
 			else if(difficulty == 3){
 				// Setting Ai values for Hard
@@ -66,8 +66,8 @@ public class Mission25SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 10f;
 				AI.instance.RecoilTime = 0.3f;
 				AI.instance.diffX = 2f;
-				SoccerScoreP1Script.tableSO1.sXore = 7; // how much to win
-				SoccerScoreAIScript.tableSO2.sXore = 7;
+				SoccerScoreP1Script.tableSO1.targetScore = 7; // how much to win
+				SoccerScoreAIScript.tableSO2.targetScore = 7;
 			}
 			// Other Mission related stuff
 			SoccerScoreP1Script.tableSO1.EnemyName = "Ireland";
@@ -88,7 +88,7 @@ public class Mission25SingletonScript : MonoBehaviour {
 		if(insideGame){ // when we are inside the Mission, we end it at some point
 			// Only score1 on the AI-side table is checked; once gameWon is set it stays true until
 			// this object is destroyed.
-			if( SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.sXore){
+			if( SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.targetScore){
 				gameWon = true;
 			}
 		}

@@ -39,8 +39,8 @@ public class Mission26SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 6f;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 4f;
-				SoccerScoreP1Script.tableSO1.sXore = 10; // how much to win
-				SoccerScoreAIScript.tableSO2.sXore = 10;
+				SoccerScoreP1Script.tableSO1.targetScore = 10; // how much to win
+				SoccerScoreAIScript.tableSO2.targetScore = 10;
 				// The opponent head start grows with difficulty (4, 6, 7). The player always
 				// starts on 1, so 9 more goals reach the target of 10.
 				SoccerScoreP1Script.tableSO1.score2 = 4;
@@ -52,8 +52,8 @@ public class Mission26SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 8f;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 3f;
-				SoccerScoreP1Script.tableSO1.sXore = 10; // how much to win
-				SoccerScoreAIScript.tableSO2.sXore = 10;
+				SoccerScoreP1Script.tableSO1.targetScore = 10; // how much to win
+				SoccerScoreAIScript.tableSO2.targetScore = 10;
 				SoccerScoreP1Script.tableSO1.score2 = 6;
 				SoccerScoreAIScript.tableSO2.score1 = 1;
 			}
@@ -63,8 +63,8 @@ public class Mission26SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 10f;
 				AI.instance.RecoilTime = 0.3f;
 				AI.instance.diffX = 2f;
-				SoccerScoreP1Script.tableSO1.sXore = 10; // how much to win
-				SoccerScoreAIScript.tableSO2.sXore = 10;
+				SoccerScoreP1Script.tableSO1.targetScore = 10; // how much to win
+				SoccerScoreAIScript.tableSO2.targetScore = 10;
 				SoccerScoreP1Script.tableSO1.score2 = 7;
 				SoccerScoreAIScript.tableSO2.score1 = 1;
 			}
@@ -88,7 +88,7 @@ public class Mission26SingletonScript : MonoBehaviour {
 		if(insideGame){ // when we are inside the Mission, we end it at some point
 			// The starting score of 1 counts toward this target, so a win needs 9 goals scored in
 			// the match.
-			if( SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.sXore){
+			if( SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.targetScore){
 				gameWon = true;
 			}
 		}

@@ -42,8 +42,8 @@ public class Mission27SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 6f;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 4f;
-				SoccerScoreP1Script.tableSO1.sXore = 20; // how much to win
-				SoccerScoreAIScript.tableSO2.sXore = 20;
+				SoccerScoreP1Script.tableSO1.targetScore = 20; // how much to win
+				SoccerScoreAIScript.tableSO2.targetScore = 20;
 				// Seconds are reset to 0 together with minutes, so the clock starts at exactly
 				// 1:00 on every difficulty.
 				TurnOnTimer.timerswitch.seconds = 0f;
@@ -55,8 +55,8 @@ public class Mission27SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 8f;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 3f;
-				SoccerScoreP1Script.tableSO1.sXore = 20; // how much to win
-				SoccerScoreAIScript.tableSO2.sXore = 20;
+				SoccerScoreP1Script.tableSO1.targetScore = 20; // how much to win
+				SoccerScoreAIScript.tableSO2.targetScore = 20;
 				TurnOnTimer.timerswitch.seconds = 0f;
 				TurnOnTimer.timerswitch.minutes = 1f;
 			}
@@ -66,8 +66,8 @@ public class Mission27SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 10f;
 				AI.instance.RecoilTime = 0.3f;
 				AI.instance.diffX = 2f;
-				SoccerScoreP1Script.tableSO1.sXore = 20; // how much to win
-				SoccerScoreAIScript.tableSO2.sXore = 20;
+				SoccerScoreP1Script.tableSO1.targetScore = 20; // how much to win
+				SoccerScoreAIScript.tableSO2.targetScore = 20;
 				TurnOnTimer.timerswitch.seconds = 0f;
 				TurnOnTimer.timerswitch.minutes = 1f;
 			}
@@ -94,7 +94,7 @@ public class Mission27SingletonScript : MonoBehaviour {
 		if(insideGame){ // when we are inside the Mission, we end it at some point
 			// Reaching 20 on the AI-side table is the only way gameWon gets set; the timer running
 			// out does not set it here.
-			if( SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.sXore){
+			if( SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.targetScore){
 				gameWon = true;
 			}
 		}

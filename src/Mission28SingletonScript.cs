@@ -40,8 +40,8 @@ public class Mission28SingletonScript : MonoBehaviour {
 				AI.instance.diffX = 5f;
 				// Both tables must hold the same target; the win check reads only the AI-side
 				// copy.
-				SoccerScoreP1Script.tableSO1.sXore = 6; // how much to win
-				SoccerScoreAIScript.tableSO2.sXore = 6;
+				SoccerScoreP1Script.tableSO1.targetScore = 6; // how much to win
+				SoccerScoreAIScript.tableSO2.targetScore = 6;
 			}
 			else if(difficulty == 2){
 				// Setting Ai values for Normal
@@ -49,8 +49,8 @@ public class Mission28SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 8f;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 3f;
-				SoccerScoreP1Script.tableSO1.sXore = 8; 
-				SoccerScoreAIScript.tableSO2.sXore = 8;
+				SoccerScoreP1Script.tableSO1.targetScore = 8; 
+				SoccerScoreAIScript.tableSO2.targetScore = 8;
 			}
 			else if(difficulty == 3){
 				// Setting Ai values for Hard
@@ -58,8 +58,8 @@ public class Mission28SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 10f;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 2f;
-				SoccerScoreP1Script.tableSO1.sXore = 10; 
-				SoccerScoreAIScript.tableSO2.sXore = 10;
+				SoccerScoreP1Script.tableSO1.targetScore = 10; 
+				SoccerScoreAIScript.tableSO2.targetScore = 10;
 			}
 			// Other Mission related stuff
 			SoccerScoreAIScript.tableSO2.Gamelevel = 28;
@@ -77,7 +77,7 @@ public class Mission28SingletonScript : MonoBehaviour {
 		}
 		if(insideGame){ // when we are inside the Mission, we end it at some point
 			// With these settings, a Hard win means the AI-side score1 reaches 10.
-			if( SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.sXore){
+			if( SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.targetScore){
 				gameWon = true;
 			}
 		}

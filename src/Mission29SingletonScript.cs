@@ -38,8 +38,8 @@ public class Mission29SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 6f;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 4f;
-				SoccerScoreP1Script.tableSO1.sXore = 6; // how much to win
-				SoccerScoreAIScript.tableSO2.sXore = 6;
+				SoccerScoreP1Script.tableSO1.targetScore = 6; // how much to win
+				SoccerScoreAIScript.tableSO2.targetScore = 6;
 				// Easy gives 2 minutes 30 seconds, that is 150 s, for 6 goals.
 				TurnOnTimer.timerswitch.seconds = 30f;
 				TurnOnTimer.timerswitch.minutes = 2f;
@@ -50,8 +50,8 @@ public class Mission29SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 8f;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 3f;
-				SoccerScoreP1Script.tableSO1.sXore = 8; 
-				SoccerScoreAIScript.tableSO2.sXore = 8;
+				SoccerScoreP1Script.tableSO1.targetScore = 8; 
+				SoccerScoreAIScript.tableSO2.targetScore = 8;
 				TurnOnTimer.timerswitch.seconds = 30f;
 				TurnOnTimer.timerswitch.minutes = 2f;
 			}
@@ -61,8 +61,8 @@ public class Mission29SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 10f;
 				AI.instance.RecoilTime = 0.3f;
 				AI.instance.diffX = 2f;
-				SoccerScoreP1Script.tableSO1.sXore = 10; 
-				SoccerScoreAIScript.tableSO2.sXore = 10;
+				SoccerScoreP1Script.tableSO1.targetScore = 10; 
+				SoccerScoreAIScript.tableSO2.targetScore = 10;
 				// Hard drops the extra 30 seconds, giving 120 s for 10 goals.
 				TurnOnTimer.timerswitch.seconds = 0f;
 				TurnOnTimer.timerswitch.minutes = 2f;
@@ -86,7 +86,7 @@ public class Mission29SingletonScript : MonoBehaviour {
 		}
 		if(insideGame){ // when we are inside the Mission, we end it at some point
 			// The win check uses the same score table the setup wrote the target into.
-			if( SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.sXore){
+			if( SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.targetScore){
 				gameWon = true;
 			}
 		}

@@ -45,8 +45,8 @@ public class Mission2SingletonScript : MonoBehaviour {
                 AI.instance.RecoilTime = 0.5f;
                 AI.instance.diffX = 5f;
                 // Easy is first to 3 in 1:30, medium first to 4 in 1:30, hard first to 4 in 1:00.
-                EgyptScoreP1Script.tableE1.sXore = 3;
-                EgyptScoreAIScript.tableE2.sXore = 3;
+                EgyptScoreP1Script.tableE1.targetScore = 3;
+                EgyptScoreAIScript.tableE2.targetScore = 3;
                 TurnOnTimer.timerswitch.seconds = 30;
                 TurnOnTimer.timerswitch.minutes = 1;
             }
@@ -55,8 +55,8 @@ public class Mission2SingletonScript : MonoBehaviour {
                 AI.instance.AIDefendSpeed = 8;
                 AI.instance.RecoilTime = 0.5f;
                 AI.instance.diffX = 3f;
-                EgyptScoreP1Script.tableE1.sXore = 4;
-                EgyptScoreAIScript.tableE2.sXore = 4;
+                EgyptScoreP1Script.tableE1.targetScore = 4;
+                EgyptScoreAIScript.tableE2.targetScore = 4;
                 TurnOnTimer.timerswitch.seconds = 30;
                 TurnOnTimer.timerswitch.minutes = 1;
             }
@@ -65,8 +65,8 @@ public class Mission2SingletonScript : MonoBehaviour {
                 AI.instance.AIDefendSpeed = 10;
                 AI.instance.RecoilTime = 0.4f;
                 AI.instance.diffX = 2f;
-                EgyptScoreP1Script.tableE1.sXore = 4;
-                EgyptScoreAIScript.tableE2.sXore = 4;
+                EgyptScoreP1Script.tableE1.targetScore = 4;
+                EgyptScoreAIScript.tableE2.targetScore = 4;
                 TurnOnTimer.timerswitch.seconds = 0;
                 TurnOnTimer.timerswitch.minutes = 1;
             }
@@ -78,7 +78,7 @@ public class Mission2SingletonScript : MonoBehaviour {
             neverdone = false;
         }
         // A win needs the player to reach their own target, whichever target the opponent has.
-        if(insideGame && EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.sXore){
+        if(insideGame && EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.targetScore){
             gameWon = true;
         }
         if(returningAwards){

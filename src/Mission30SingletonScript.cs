@@ -38,8 +38,8 @@ public class Mission30SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 8f;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 5f;
-				SoccerScoreP1Script.tableSO1.sXore = 7; // how much to win
-				SoccerScoreAIScript.tableSO2.sXore = 7;
+				SoccerScoreP1Script.tableSO1.targetScore = 7; // how much to win
+				SoccerScoreAIScript.tableSO2.targetScore = 7;
 				// The scale change is added, not assigned. Easy takes 0.1 off x and y, and since
 				// setup runs only once per load, the post does not keep shrinking each frame.
 				EnableComponents.instance.FieldPost.transform.localScale += new Vector3(-0.1f,-0.1f,0f);
@@ -50,8 +50,8 @@ public class Mission30SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 10f;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 3f;
-				SoccerScoreP1Script.tableSO1.sXore = 7; 
-				SoccerScoreAIScript.tableSO2.sXore = 7;
+				SoccerScoreP1Script.tableSO1.targetScore = 7; 
+				SoccerScoreAIScript.tableSO2.targetScore = 7;
 				EnableComponents.instance.FieldPost.transform.localScale += new Vector3(-0.2f,-0.2f,0f);
 			}
 			else if(difficulty == 3){
@@ -60,8 +60,8 @@ public class Mission30SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 12f;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 2f;
-				SoccerScoreP1Script.tableSO1.sXore = 7; 
-				SoccerScoreAIScript.tableSO2.sXore = 7;
+				SoccerScoreP1Script.tableSO1.targetScore = 7; 
+				SoccerScoreAIScript.tableSO2.targetScore = 7;
 				EnableComponents.instance.FieldPost.transform.localScale += new Vector3(-0.3f,-0.3f,0f);
 			}
 			// From here on the steps are the same for every difficulty.
@@ -76,7 +76,7 @@ public class Mission30SingletonScript : MonoBehaviour {
 			neverdone = false;	
 		}
 		if(insideGame){ // when we are inside the Mission, we end it at some point
-			if( SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.sXore){
+			if( SoccerScoreAIScript.tableSO2.score1 >= SoccerScoreAIScript.tableSO2.targetScore){
 				// The win check compares the AI-side score1 against the shared target of 7.
 				gameWon = true;
 			}

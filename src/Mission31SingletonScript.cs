@@ -51,8 +51,8 @@ private bool insideGame;
 			AI.instance.RecoilTime = 0.5f;
 			AI.instance.diffX = 4f;
 			// Both score tables need the target of 7 for the win check below.
-			LunaScoreP1Script.tableL1.sXore = 7;
-			LunaScoreAIScript.tableL2.sXore = 7;
+			LunaScoreP1Script.tableL1.targetScore = 7;
+			LunaScoreAIScript.tableL2.targetScore = 7;
 		}
 		else if(difficulty == 2)
 		{
@@ -60,8 +60,8 @@ private bool insideGame;
 			AI.instance.AIDefendSpeed = 8;
 			AI.instance.RecoilTime = 0.4f;
 			AI.instance.diffX = 3f;
-			LunaScoreP1Script.tableL1.sXore = 7;
-			LunaScoreAIScript.tableL2.sXore = 7;
+			LunaScoreP1Script.tableL1.targetScore = 7;
+			LunaScoreAIScript.tableL2.targetScore = 7;
 		}
 		else if(difficulty == 3)
 		{
@@ -69,8 +69,8 @@ private bool insideGame;
 			AI.instance.AIDefendSpeed = 10;
 			AI.instance.RecoilTime = 0.3f;
 			AI.instance.diffX = 2f;
-			LunaScoreP1Script.tableL1.sXore = 7;
-			LunaScoreAIScript.tableL2.sXore = 7;
+			LunaScoreP1Script.tableL1.targetScore = 7;
+			LunaScoreAIScript.tableL2.targetScore = 7;
 		}
 		LunaScoreP1Script.tableL1.EnemyName = "Tom";
 		LunaScoreP1Script.tableL1.SetScore();
@@ -78,9 +78,9 @@ private bool insideGame;
 		neverdone = false;
 	}
 	
-	// A win is the table2 score1 reaching sXore; once true it stays true until the object is
+	// A win is the table2 score1 reaching targetScore; once true it stays true until the object is
 	// destroyed.
-	if(insideGame && LunaScoreAIScript.tableL2.score1 >= LunaScoreAIScript.tableL2.sXore)
+	if(insideGame && LunaScoreAIScript.tableL2.score1 >= LunaScoreAIScript.tableL2.targetScore)
 	{
 	gameWon = true;
 	}

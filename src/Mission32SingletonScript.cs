@@ -45,8 +45,8 @@ public class Mission32SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 6;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 4f;
-				LunaScoreP1Script.tableL1.sXore = 7;
-				LunaScoreAIScript.tableL2.sXore = 7;
+				LunaScoreP1Script.tableL1.targetScore = 7;
+				LunaScoreAIScript.tableL2.targetScore = 7;
 			}
 			else if(difficulty == 2)
 			{
@@ -54,8 +54,8 @@ public class Mission32SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 8;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 3f;
-				LunaScoreP1Script.tableL1.sXore = 7;
-				LunaScoreAIScript.tableL2.sXore = 7;
+				LunaScoreP1Script.tableL1.targetScore = 7;
+				LunaScoreAIScript.tableL2.targetScore = 7;
 			}
 			else if(difficulty == 3)
 			{
@@ -63,8 +63,8 @@ public class Mission32SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 10;
 				AI.instance.RecoilTime = 0.3f;
 				AI.instance.diffX = 2f;
-				LunaScoreP1Script.tableL1.sXore = 7;
-				LunaScoreAIScript.tableL2.sXore = 7;
+				LunaScoreP1Script.tableL1.targetScore = 7;
+				LunaScoreAIScript.tableL2.targetScore = 7;
 			}
 			// Barriers are turned on after the AI values so the match starts with them.
 			ArcadeItemEnabler.ExtraControl.Barriers();
@@ -75,7 +75,7 @@ public class Mission32SingletonScript : MonoBehaviour {
 		}
 		
 		// A reached target marks the win; the flag is never reset during the match.
-		if(insideGame && LunaScoreAIScript.tableL2.score1 >= LunaScoreAIScript.tableL2.sXore)
+		if(insideGame && LunaScoreAIScript.tableL2.score1 >= LunaScoreAIScript.tableL2.targetScore)
 		{
 			gameWon = true;
 		}

@@ -42,22 +42,22 @@ AI.instance.AIDefendSpeed = 6f;
 AI.instance.RecoilTime = 0.5f;
 // diffX shrinks as difficulty rises: 4, 3, then 2 across levels 1 to 3.
 AI.instance.diffX = 4f;
-LunaScoreP1Script.tableL1.sXore = 7;
-LunaScoreAIScript.tableL2.sXore = 7;
+LunaScoreP1Script.tableL1.targetScore = 7;
+LunaScoreAIScript.tableL2.targetScore = 7;
 } else if (difficulty == 2) {
 AI.instance.AIAttackSpeed = 20f;
 AI.instance.AIDefendSpeed = 8f;
 AI.instance.RecoilTime = 0.4f;
 AI.instance.diffX = 3f;
-LunaScoreP1Script.tableL1.sXore = 7;
-LunaScoreAIScript.tableL2.sXore = 7;
+LunaScoreP1Script.tableL1.targetScore = 7;
+LunaScoreAIScript.tableL2.targetScore = 7;
 } else if (difficulty == 3) {
 AI.instance.AIAttackSpeed = 24f;
 AI.instance.AIDefendSpeed = 10f;
 AI.instance.RecoilTime = 0.3f;
 AI.instance.diffX = 2f;
-LunaScoreP1Script.tableL1.sXore = 7;
-LunaScoreAIScript.tableL2.sXore = 7;
+LunaScoreP1Script.tableL1.targetScore = 7;
+LunaScoreAIScript.tableL2.targetScore = 7;
 }
 ArcadeItemEnabler.ExtraControl.Teleporters();
 LunaScoreP1Script.tableL1.EnemyName = "Greg";
@@ -67,7 +67,7 @@ neverdone = false;
 }
 // gameWon is only ever set to true here, never reset, so reaching the target once counts as a win
 // even if scores change later.
-if (insideGame) { if(LunaScoreAIScript.tableL2.score1 >= LunaScoreAIScript.tableL2.sXore) { gameWon = true;} }
+if (insideGame) { if(LunaScoreAIScript.tableL2.score1 >= LunaScoreAIScript.tableL2.targetScore) { gameWon = true;} }
 // Runs once after returning to scene 3; the object is destroyed at the end whether or not the
 // mission was won.
 if (returningAwards) {

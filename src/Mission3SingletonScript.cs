@@ -44,8 +44,8 @@ public class Mission3SingletonScript : MonoBehaviour {
                 AI.instance.AIDefendSpeed = 6;
                 AI.instance.RecoilTime = 0.5f;
                 AI.instance.diffX = 5f;
-                EgyptScoreP1Script.tableE1.sXore = 7;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 7;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
                 // Presetting score2 gives the opponent goals before play. Easy starts at 2-0
                 // against a target of 7, so Thoth needs 5 more.
                 EgyptScoreP1Script.tableE1.score2 = 2;
@@ -55,8 +55,8 @@ public class Mission3SingletonScript : MonoBehaviour {
                 AI.instance.AIDefendSpeed = 8;
                 AI.instance.RecoilTime = 0.5f;
                 AI.instance.diffX = 3f;
-                EgyptScoreP1Script.tableE1.sXore =7;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore =7;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
                 // Medium starts Thoth at 4, leaving 3 goals to win.
                 EgyptScoreP1Script.tableE1.score2 = 4;
             }
@@ -65,8 +65,8 @@ public class Mission3SingletonScript : MonoBehaviour {
                 AI.instance.AIDefendSpeed = 10;
                 AI.instance.RecoilTime = 0.4f;
                 AI.instance.diffX = 2f;
-                EgyptScoreP1Script.tableE1.sXore = 7;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 7;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
                 // Hard starts at 6, so one goal for Thoth ends the match.
                 EgyptScoreP1Script.tableE1.score2 = 6;
             }
@@ -76,7 +76,7 @@ public class Mission3SingletonScript : MonoBehaviour {
             neverdone = false;
         }
         // The player still has to score the full 7, because only the opponent's count is preset.
-        if(insideGame && EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.sXore){
+        if(insideGame && EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.targetScore){
             gameWon = true;
         }
         if(returningAwards){

@@ -42,11 +42,11 @@ public class Mission41SingletonScript : MonoBehaviour {
 			if(difficulty == 1){ //easy 
 				// Easy to hard raises attack speed 20, 24, 34 and defend speed 8, 10, 20, while
 				// RecoilTime drops 0.5, 0.4, 0.3; the goal target is 7 on every difficulty.
-				AI.instance.AIAttackSpeed = 20f; AI.instance.AIDefendSpeed = 8f; AI.instance.RecoilTime = 0.5f; AI.instance.diffX = 4f; RoyalScoreP1Script.tableR1.sXore = 7; RoyalScoreAIScript.tableR2.sXore = 7;
+				AI.instance.AIAttackSpeed = 20f; AI.instance.AIDefendSpeed = 8f; AI.instance.RecoilTime = 0.5f; AI.instance.diffX = 4f; RoyalScoreP1Script.tableR1.targetScore = 7; RoyalScoreAIScript.tableR2.targetScore = 7;
 			} else if(difficulty == 2){ // medium 
-				AI.instance.AIAttackSpeed = 24f; AI.instance.AIDefendSpeed = 10f; AI.instance.RecoilTime = 0.4f; AI.instance.diffX = 3f; RoyalScoreP1Script.tableR1.sXore = 7; RoyalScoreAIScript.tableR2.sXore = 7;
+				AI.instance.AIAttackSpeed = 24f; AI.instance.AIDefendSpeed = 10f; AI.instance.RecoilTime = 0.4f; AI.instance.diffX = 3f; RoyalScoreP1Script.tableR1.targetScore = 7; RoyalScoreAIScript.tableR2.targetScore = 7;
 			} else if(difficulty == 3){ // hard
-				AI.instance.AIAttackSpeed = 34f; AI.instance.AIDefendSpeed = 20f; AI.instance.RecoilTime = 0.3f; AI.instance.diffX = 2f; RoyalScoreP1Script.tableR1.sXore = 7; RoyalScoreAIScript.tableR2.sXore = 7;
+				AI.instance.AIAttackSpeed = 34f; AI.instance.AIDefendSpeed = 20f; AI.instance.RecoilTime = 0.3f; AI.instance.diffX = 2f; RoyalScoreP1Script.tableR1.targetScore = 7; RoyalScoreAIScript.tableR2.targetScore = 7;
 			} 
 
 			RoyalScoreP1Script.tableR1.EnemyName = "Caesar";
@@ -57,7 +57,7 @@ public class Mission41SingletonScript : MonoBehaviour {
 		if(insideGame == true){
 			// The win is recorded while in the game, because the score objects are gone once the
 			// menu loads.
-			if(RoyalScoreAIScript.tableR2.score1 >= RoyalScoreAIScript.tableR2.sXore){
+			if(RoyalScoreAIScript.tableR2.score1 >= RoyalScoreAIScript.tableR2.targetScore){
 				gameWon = true;
 			}
 		}

@@ -34,11 +34,11 @@ public class Mission44SingletonScript : MonoBehaviour {
 	void Update () {
 		if(neverdone == true){ 
 			if(difficulty == 1){ //easy 
-				AI.instance.AIAttackSpeed = 20f; AI.instance.AIDefendSpeed = 8f; AI.instance.RecoilTime = 0.5f; AI.instance.diffX = 4f; RoyalScoreP1Script.tableR1.sXore = 7; RoyalScoreAIScript.tableR2.sXore = 7;
+				AI.instance.AIAttackSpeed = 20f; AI.instance.AIDefendSpeed = 8f; AI.instance.RecoilTime = 0.5f; AI.instance.diffX = 4f; RoyalScoreP1Script.tableR1.targetScore = 7; RoyalScoreAIScript.tableR2.targetScore = 7;
 			} else if(difficulty == 2){ // medium 
-				AI.instance.AIAttackSpeed = 24f; AI.instance.AIDefendSpeed = 10f; AI.instance.RecoilTime = 0.4f; AI.instance.diffX = 3f; RoyalScoreP1Script.tableR1.sXore = 7; RoyalScoreAIScript.tableR2.sXore = 7;
+				AI.instance.AIAttackSpeed = 24f; AI.instance.AIDefendSpeed = 10f; AI.instance.RecoilTime = 0.4f; AI.instance.diffX = 3f; RoyalScoreP1Script.tableR1.targetScore = 7; RoyalScoreAIScript.tableR2.targetScore = 7;
 			} else if(difficulty == 3){ // hard
-				AI.instance.AIAttackSpeed = 34f; AI.instance.AIDefendSpeed = 20f; AI.instance.RecoilTime = 0.3f; AI.instance.diffX = 2f; RoyalScoreP1Script.tableR1.sXore = 7; RoyalScoreAIScript.tableR2.sXore = 7;
+				AI.instance.AIAttackSpeed = 34f; AI.instance.AIDefendSpeed = 20f; AI.instance.RecoilTime = 0.3f; AI.instance.diffX = 2f; RoyalScoreP1Script.tableR1.targetScore = 7; RoyalScoreAIScript.tableR2.targetScore = 7;
 			} 
 			
 			// The whirlpool also rotates in RoyalItemEnabler.Update.
@@ -49,7 +49,7 @@ public class Mission44SingletonScript : MonoBehaviour {
 		}
 		
 		if(insideGame == true){
-			if(RoyalScoreAIScript.tableR2.score1 >= RoyalScoreAIScript.tableR2.sXore){
+			if(RoyalScoreAIScript.tableR2.score1 >= RoyalScoreAIScript.tableR2.targetScore){
 				gameWon = true;
 			}
 		}

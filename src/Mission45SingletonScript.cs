@@ -47,22 +47,22 @@ public class Mission45SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 8f;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 4f;
-				RoyalScoreP1Script.tableR1.sXore = 7;
-				RoyalScoreAIScript.tableR2.sXore = 7;
+				RoyalScoreP1Script.tableR1.targetScore = 7;
+				RoyalScoreAIScript.tableR2.targetScore = 7;
 			}else if(difficulty == 2){
 				AI.instance.AIAttackSpeed = 24f;
 				AI.instance.AIDefendSpeed = 10f;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 3f;
-				RoyalScoreP1Script.tableR1.sXore = 7;
-				RoyalScoreAIScript.tableR2.sXore = 7;
+				RoyalScoreP1Script.tableR1.targetScore = 7;
+				RoyalScoreAIScript.tableR2.targetScore = 7;
 			}else if(difficulty == 3){
 				AI.instance.AIAttackSpeed = 34f;
 				AI.instance.AIDefendSpeed = 20f;
 				AI.instance.RecoilTime = 0.3f;
 				AI.instance.diffX = 2f;
-				RoyalScoreP1Script.tableR1.sXore = 7;
-				RoyalScoreAIScript.tableR2.sXore = 7;
+				RoyalScoreP1Script.tableR1.targetScore = 7;
+				RoyalScoreAIScript.tableR2.targetScore = 7;
 			}
 			RoyalItemEnabler.ExtraControl.GateBlocks();
 			RoyalScoreP1Script.tableR1.EnemyName = "Midas";
@@ -72,7 +72,7 @@ public class Mission45SingletonScript : MonoBehaviour {
 
 		// Win is latched from the opponent-side table's score reaching its target; leaving the
 		// game never clears it.
-		if(insideGame == true && RoyalScoreAIScript.tableR2.score1 >= RoyalScoreAIScript.tableR2.sXore){
+		if(insideGame == true && RoyalScoreAIScript.tableR2.score1 >= RoyalScoreAIScript.tableR2.targetScore){
 			gameWon = true;  	
 		}
 

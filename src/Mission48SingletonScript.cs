@@ -45,22 +45,22 @@ public class Mission48SingletonScript : MonoBehaviour {
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 5f;
 				// Target is 24 on both tables, unlike the 7 used by the other missions here.
-				RoyalScoreP1Script.tableR1.sXore = 24;
-				RoyalScoreAIScript.tableR2.sXore = 24;
+				RoyalScoreP1Script.tableR1.targetScore = 24;
+				RoyalScoreAIScript.tableR2.targetScore = 24;
 			}else if(difficulty == 2){
 				AI.instance.AIAttackSpeed = 24f;
 				AI.instance.AIDefendSpeed = 10f;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 5f;
-				RoyalScoreP1Script.tableR1.sXore = 24;
-				RoyalScoreAIScript.tableR2.sXore = 24;
+				RoyalScoreP1Script.tableR1.targetScore = 24;
+				RoyalScoreAIScript.tableR2.targetScore = 24;
 			}else if(difficulty == 3){
 				AI.instance.AIAttackSpeed = 34f;
 				AI.instance.AIDefendSpeed = 20f;
 				AI.instance.RecoilTime = 0.3f;
 				AI.instance.diffX = 5f;
-				RoyalScoreP1Script.tableR1.sXore = 24;
-				RoyalScoreAIScript.tableR2.sXore = 24;
+				RoyalScoreP1Script.tableR1.targetScore = 24;
+				RoyalScoreAIScript.tableR2.targetScore = 24;
 			}
 			RoyalItemEnabler.ExtraControl.ArkaBlocks();
 			// Both tables get the level number so they can run this mission's own rules.
@@ -72,7 +72,7 @@ public class Mission48SingletonScript : MonoBehaviour {
 		}
 		
 		// Win latches once the opponent-side table's score reaches 24 and is never cleared here.
-		if(insideGame == true && RoyalScoreAIScript.tableR2.score1 >= RoyalScoreAIScript.tableR2.sXore){
+		if(insideGame == true && RoyalScoreAIScript.tableR2.score1 >= RoyalScoreAIScript.tableR2.targetScore){
 			gameWon = true;  	
 		}
 		

@@ -44,24 +44,24 @@ public class Mission4SingletonScript : MonoBehaviour {
                 AI.instance.AIDefendSpeed = 6;
                 AI.instance.RecoilTime = 0.5f;
                 AI.instance.diffX = 5f;
-                EgyptScoreP1Script.tableE1.sXore = 10;
-                EgyptScoreAIScript.tableE2.sXore = 10;
+                EgyptScoreP1Script.tableE1.targetScore = 10;
+                EgyptScoreAIScript.tableE2.targetScore = 10;
             }
             else if(difficulty == 2){
                 AI.instance.AIAttackSpeed = 16;
                 AI.instance.AIDefendSpeed = 8;
                 AI.instance.RecoilTime = 0.5f;
                 AI.instance.diffX = 3f;
-                EgyptScoreP1Script.tableE1.sXore = 10;
-                EgyptScoreAIScript.tableE2.sXore = 10;
+                EgyptScoreP1Script.tableE1.targetScore = 10;
+                EgyptScoreAIScript.tableE2.targetScore = 10;
             }
             else if(difficulty == 3){
                 AI.instance.AIAttackSpeed = 20;
                 AI.instance.AIDefendSpeed = 10;
                 AI.instance.RecoilTime = 0.4f;
                 AI.instance.diffX = 2f;
-                EgyptScoreP1Script.tableE1.sXore = 10;
-                EgyptScoreAIScript.tableE2.sXore = 10;
+                EgyptScoreP1Script.tableE1.targetScore = 10;
+                EgyptScoreAIScript.tableE2.targetScore = 10;
             }
             EgyptScoreP1Script.tableE1.EnemyName = "Ptah";
             EgyptScoreP1Script.tableE1.SetScore();

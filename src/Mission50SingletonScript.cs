@@ -44,22 +44,22 @@ public class Mission50SingletonScript : MonoBehaviour {
 				AI.instance.AIDefendSpeed = 8f;
 				AI.instance.RecoilTime = 0.5f;
 				AI.instance.diffX = 4f;
-				RoyalScoreP1Script.tableR1.sXore = 7;
-				RoyalScoreAIScript.tableR2.sXore = 7;
+				RoyalScoreP1Script.tableR1.targetScore = 7;
+				RoyalScoreAIScript.tableR2.targetScore = 7;
 			}else if(difficulty == 2){
 				AI.instance.AIAttackSpeed = 24f;
 				AI.instance.AIDefendSpeed = 10f;
 				AI.instance.RecoilTime = 0.4f;
 				AI.instance.diffX = 3f;
-				RoyalScoreP1Script.tableR1.sXore = 7;
-				RoyalScoreAIScript.tableR2.sXore = 7;
+				RoyalScoreP1Script.tableR1.targetScore = 7;
+				RoyalScoreAIScript.tableR2.targetScore = 7;
 			}else if(difficulty == 3){
 				AI.instance.AIAttackSpeed = 34f;
 				AI.instance.AIDefendSpeed = 20f;
 				AI.instance.RecoilTime = 0.3f;
 				AI.instance.diffX = 2f;
-				RoyalScoreP1Script.tableR1.sXore = 7;
-				RoyalScoreAIScript.tableR2.sXore = 7;
+				RoyalScoreP1Script.tableR1.targetScore = 7;
+				RoyalScoreAIScript.tableR2.targetScore = 7;
 			}
 			RoyalItemEnabler.ExtraControl.RoyalGate();
 			RoyalScoreP1Script.tableR1.EnemyName = "Mary";
@@ -68,7 +68,7 @@ public class Mission50SingletonScript : MonoBehaviour {
 		}
 		
 		// Win latches when the opponent-side table's score reaches its target and stays set.
-		if(insideGame == true && RoyalScoreAIScript.tableR2.score1 >= RoyalScoreAIScript.tableR2.sXore){
+		if(insideGame == true && RoyalScoreAIScript.tableR2.score1 >= RoyalScoreAIScript.tableR2.targetScore){
 			gameWon = true;  	
 		}
 		

@@ -46,8 +46,8 @@ public class Mission5SingletonScript : MonoBehaviour {
                 AI.instance.RecoilTime = 0.5f;
                 AI.instance.diffX = 3f;
                 // Easy needs 6 goals from the opponent and 7 from the player.
-                EgyptScoreP1Script.tableE1.sXore = 6;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 6;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
             }
             else if(difficulty == 2){
                 AI.instance.AIAttackSpeed = 20;
@@ -56,8 +56,8 @@ public class Mission5SingletonScript : MonoBehaviour {
                 AI.instance.diffX = 2f;
                 // Medium drops the opponent's target to 4 and raises the AI speed to the hard
                 // values of other missions.
-                EgyptScoreP1Script.tableE1.sXore = 4;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 4;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
             }
             else if(difficulty == 3){
                 AI.instance.AIAttackSpeed = 20;
@@ -65,8 +65,8 @@ public class Mission5SingletonScript : MonoBehaviour {
                 AI.instance.RecoilTime = 0.4f;
                 AI.instance.diffX = 2f;
                 // Hard lets the opponent win with just 2 goals while the player still needs 7.
-                EgyptScoreP1Script.tableE1.sXore = 2;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 2;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
             }
             EgyptScoreP1Script.tableE1.EnemyName = "Bastet";
             EgyptScoreP1Script.tableE1.SetScore();
@@ -74,7 +74,7 @@ public class Mission5SingletonScript : MonoBehaviour {
         }
         // The win depends only on the player reaching 7, because the player's target is the same
         // at every level.
-        if(insideGame && EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.sXore){
+        if(insideGame && EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.targetScore){
             gameWon = true;
         }
         if(returningAwards){

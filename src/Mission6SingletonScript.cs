@@ -56,24 +56,24 @@ public class Mission6SingletonScript : MonoBehaviour {
                 AIDoublePuckScript.instance.diffX = 4f;
                 // Both sides need 7 goals on every difficulty. Either puck counts toward the
                 // score.
-                EgyptScoreP1Script.tableE1.sXore = 7;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 7;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
             }
             else if(difficulty == 2){
                 AIDoublePuckScript.instance.AIAttackSpeed = 16;
                 AIDoublePuckScript.instance.AIDefendSpeed = 8;
                 AIDoublePuckScript.instance.RecoilTime = 0.5f;
                 AIDoublePuckScript.instance.diffX = 3f;
-                EgyptScoreP1Script.tableE1.sXore = 7;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 7;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
             }
             else if(difficulty == 3){
                 AIDoublePuckScript.instance.AIAttackSpeed = 20;
                 AIDoublePuckScript.instance.AIDefendSpeed = 10;
                 AIDoublePuckScript.instance.RecoilTime = 0.4f;
                 AIDoublePuckScript.instance.diffX = 2f;
-                EgyptScoreP1Script.tableE1.sXore = 7;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 7;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
             }
             EgyptScoreP1Script.tableE1.EnemyName = "Seth";
             EgyptScoreP1Script.tableE1.SetScore();
@@ -81,7 +81,7 @@ public class Mission6SingletonScript : MonoBehaviour {
         }
         // With two pucks, one goal can be scored while the other puck is respawning, and both
         // still count.
-        if(insideGame && EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.sXore){
+        if(insideGame && EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.targetScore){
             gameWon = true;
         }
         if(returningAwards){

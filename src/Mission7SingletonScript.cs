@@ -57,8 +57,8 @@ public class Mission7SingletonScript : MonoBehaviour {
                 AIeb.EBinstance.RecoilTime = 0.5f;
                 AIea.EAinstance.diffX = 5f;
                 AIeb.EBinstance.diffX = 5f;
-                EgyptScoreP1Script.tableE1.sXore = 7;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 7;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
             }
             else if(difficulty == 2){
                 AIea.EAinstance.AIAttackSpeed = 16;
@@ -71,8 +71,8 @@ public class Mission7SingletonScript : MonoBehaviour {
                 AIeb.EBinstance.RecoilTime = 0.4f;
                 AIea.EAinstance.diffX = 3f;
                 AIeb.EBinstance.diffX = 3f;
-                EgyptScoreP1Script.tableE1.sXore = 7;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 7;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
             }
             else if(difficulty == 3){
                 // Hard raises both mallets to attack speed 20 and defend speed 10, with a diffX of
@@ -86,15 +86,15 @@ public class Mission7SingletonScript : MonoBehaviour {
                 AIea.EAinstance.diffX = 2f;
                 AIeb.EBinstance.diffX = 2f;
                 // Both sides need 7 goals on every difficulty.
-                EgyptScoreP1Script.tableE1.sXore = 7;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 7;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
             }
             EgyptScoreP1Script.tableE1.EnemyName = "Anubis";
             EgyptScoreP1Script.tableE1.SetScore();
             neverdone = false;
         }
         // This mission keeps the single puck, so only "Puck1" scores and respawns here.
-        if(insideGame && EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.sXore){
+        if(insideGame && EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.targetScore){
             gameWon = true;
         }
         if(returningAwards){

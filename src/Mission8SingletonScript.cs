@@ -51,8 +51,8 @@ public class Mission8SingletonScript : MonoBehaviour
                 AI.instance.AIDefendSpeed = 8f;
                 AI.instance.RecoilTime = .5f;
                 AI.instance.diffX = 4f;
-                EgyptScoreP1Script.tableE1.sXore = 7;
-                EgyptScoreAIScript.tableE2.sXore = 7;
+                EgyptScoreP1Script.tableE1.targetScore = 7;
+                EgyptScoreAIScript.tableE2.targetScore = 7;
             }
             if (difficulty == 2)
             {
@@ -60,8 +60,8 @@ public class Mission8SingletonScript : MonoBehaviour
                 AI.instance.AIDefendSpeed = 8f;
                 AI.instance.RecoilTime = .5f;
                 AI.instance.diffX = 3f;
-                EgyptScoreP1Script.tableE1.sXore = 10;
-                EgyptScoreAIScript.tableE2.sXore = 10;
+                EgyptScoreP1Script.tableE1.targetScore = 10;
+                EgyptScoreAIScript.tableE2.targetScore = 10;
             }
             if (difficulty == 3)
             {
@@ -69,8 +69,8 @@ public class Mission8SingletonScript : MonoBehaviour
                 AI.instance.AIDefendSpeed = 10;
                 AI.instance.RecoilTime = .4f;
                 AI.instance.diffX = 2f;
-                EgyptScoreP1Script.tableE1.sXore = 14;
-                EgyptScoreAIScript.tableE2.sXore = 14;
+                EgyptScoreP1Script.tableE1.targetScore = 14;
+                EgyptScoreAIScript.tableE2.targetScore = 14;
             }
 
             EgyptScoreP1Script.tableE1.EnemyName = "Isis";
@@ -80,9 +80,9 @@ public class Mission8SingletonScript : MonoBehaviour
         }
         if (insideGame)
         {
-            // Winning is judged by the AI table script's score1 reaching its sXore target, so both
+            // Winning is judged by the AI table script's score1 reaching its targetScore target, so both
             // tables must get the same target.
-            if (EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.sXore)
+            if (EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.targetScore)
             {
                 gameWon = true;
             }

@@ -48,8 +48,8 @@ public class Mission9SingletonScript : MonoBehaviour
                 AI.instance.RecoilTime = .5f;
                 AI.instance.diffX = 4f;
                 // One goal against loses, so the opponent's target is 1.
-                EgyptScoreP1Script.tableE1.sXore = 1;
-                EgyptScoreAIScript.tableE2.sXore = 2;
+                EgyptScoreP1Script.tableE1.targetScore = 1;
+                EgyptScoreAIScript.tableE2.targetScore = 2;
             }
             if (difficulty == 2)
             {
@@ -57,8 +57,8 @@ public class Mission9SingletonScript : MonoBehaviour
                 AI.instance.AIDefendSpeed = 8f;
                 AI.instance.RecoilTime = .5f;
                 AI.instance.diffX = 3f;
-                EgyptScoreP1Script.tableE1.sXore = 1;
-                EgyptScoreAIScript.tableE2.sXore = 4;
+                EgyptScoreP1Script.tableE1.targetScore = 1;
+                EgyptScoreAIScript.tableE2.targetScore = 4;
             }
             if (difficulty == 3)
             {
@@ -66,8 +66,8 @@ public class Mission9SingletonScript : MonoBehaviour
                 AI.instance.AIDefendSpeed = 10;
                 AI.instance.RecoilTime = .4f;
                 AI.instance.diffX = 2f;
-                EgyptScoreP1Script.tableE1.sXore = 1;
-                EgyptScoreAIScript.tableE2.sXore = 6;
+                EgyptScoreP1Script.tableE1.targetScore = 1;
+                EgyptScoreAIScript.tableE2.targetScore = 6;
             }
             EgyptScoreP1Script.tableE1.EnemyName = "Horus";
             EgyptScoreP1Script.tableE1.SetScore();
@@ -75,7 +75,7 @@ public class Mission9SingletonScript : MonoBehaviour
         }
         if (insideGame)
         {
-            if (EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.sXore)
+            if (EgyptScoreAIScript.tableE2.score1 >= EgyptScoreAIScript.tableE2.targetScore)
             {
                 gameWon = true;
             }

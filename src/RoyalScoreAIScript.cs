@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine.UI;
 
 /// <summary>
-/// Player's goal trigger: adds to score1 when a puck hits it; reaching sXore ends the game as a
+/// Player's goal trigger: adds to score1 when a puck hits it; reaching targetScore ends the game as a
 /// win.
 /// </summary>
 public class RoyalScoreAIScript : MonoBehaviour {
@@ -15,7 +15,7 @@ public class RoyalScoreAIScript : MonoBehaviour {
 	public int VibrationToggle;
 
 	public int score1;
-	public int sXore;
+	public int targetScore;
 
 	public GameObject GameOverscreen;
 	public int MultiMat; // to multiply score by material type
@@ -68,7 +68,7 @@ public class RoyalScoreAIScript : MonoBehaviour {
 		puck.transform.rotation = Quaternion.identity;
 		puck.rigidbody.velocity = Vector3.zero;
 		// The puck comes back only if no one has won, so the table stays empty after a win.
-		if(score1 < sXore){
+		if(score1 < targetScore){
 			puck.SetActive(true);
 
 			PuckRoyalSound.instance.RoTestSfx = true;
@@ -77,7 +77,7 @@ public class RoyalScoreAIScript : MonoBehaviour {
 
 	public void setScore1text(){
 		Score1.GetComponent<Text>().text = "Player1 : " + score1.ToString(); 
-		if(score1 >= sXore){
+		if(score1 >= targetScore){
 			winText.GetComponent<Text>().text = "You\nWin!";
 			// The game freezes at timeScale 0 here, which startchoice resets.
 			Time.timeScale = 0;

@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine.UI;
 
 /// <summary>
-/// Opponent's goal trigger: adds to score2 and shows a loss when score2 reaches sXore.
+/// Opponent's goal trigger: adds to score2 and shows a loss when score2 reaches targetScore.
 /// </summary>
 public class RoyalScoreP1Script : MonoBehaviour {
 	public static RoyalScoreP1Script tableR1;
@@ -14,7 +14,7 @@ public class RoyalScoreP1Script : MonoBehaviour {
 	public int VibrationToggle;
 
 	public int score2;
-	public int sXore;
+	public int targetScore;
 
 	public GameObject GameOverscreen;
 	/// <summary>
@@ -71,7 +71,7 @@ public class RoyalScoreP1Script : MonoBehaviour {
 		puck.transform.rotation = Quaternion.identity;
 		puck.rigidbody.velocity = Vector3.zero;
 
-		if(score2 < sXore){
+		if(score2 < targetScore){
 			puck.SetActive(true);
 			
 			PuckRoyalSound.instance.RoTestSfx = true;
@@ -80,8 +80,8 @@ public class RoyalScoreP1Script : MonoBehaviour {
 
 	public void setScore2text(){
 		ScoreAI.GetComponent<Text>().text = EnemyName + " : " + score2.ToString();
-		if(score2 >= sXore){
-			// Reaching sXore here is a loss for the player.
+		if(score2 >= targetScore){
+			// Reaching targetScore here is a loss for the player.
 			winText.GetComponent<Text>().text = "You\nlose";
 			Time.timeScale = 0;
 			GameOverscreen.SetActive(true);

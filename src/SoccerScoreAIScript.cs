@@ -4,12 +4,12 @@ using System.Collections;
 
 /// <summary>
 /// Goal trigger that counts the player's goals, respawns the ball that went in and ends the match
-/// as a win at sXore.
+/// as a win at targetScore.
 /// </summary>
 public class SoccerScoreAIScript : MonoBehaviour {
 
 	/// <summary>
-	/// Mission scripts read score1 and write sXore through this static.
+	/// Mission scripts read score1 and write targetScore through this static.
 	/// </summary>
 	public static SoccerScoreAIScript tableSO2;
 	public int score1;
@@ -17,7 +17,7 @@ public class SoccerScoreAIScript : MonoBehaviour {
 	public AudioClip goalSound6;
 	public GameObject Score1, winText;
 	public int VibrationToggle;
-	public int sXore;
+	public int targetScore;
 	public GameObject GameOverscreen;
 	public bool goal;
 	public int Gamelevel;
@@ -79,7 +79,7 @@ public class SoccerScoreAIScript : MonoBehaviour {
 		puck.transform.rotation = Quaternion.identity;
 		puck.rigidbody.velocity = Vector3.zero;
 		// Once the target score is reached the ball stays inactive, so play stops.
-		if (score1 < sXore) {
+		if (score1 < targetScore) {
 			puck.SetActive (true);
 			PuckSoccerSound.instance.SoTestSfx = true;
 		}
@@ -92,7 +92,7 @@ public class SoccerScoreAIScript : MonoBehaviour {
 		puck2.transform.position = new Vector3 (0, 0.045f, 5.25f);
 		puck2.transform.rotation = Quaternion.identity;
 		puck2.rigidbody.velocity = Vector3.zero;
-		if (score1 < sXore) {
+		if (score1 < targetScore) {
 			puck2.SetActive (true);
 			PuckSoccerSound2.instance.SoTestSfx = true;
 		}
@@ -105,7 +105,7 @@ public class SoccerScoreAIScript : MonoBehaviour {
 		puck3.transform.position = new Vector3 (0, 0.045f, 5.25f);
 		puck3.transform.rotation = Quaternion.identity;
 		puck3.rigidbody.velocity = Vector3.zero;
-		if (score1 < sXore) {
+		if (score1 < targetScore) {
 			puck3.SetActive (true);
 			PuckSoccerSound3.instance.SoTestSfx = true;
 		}
@@ -122,7 +122,7 @@ public class SoccerScoreAIScript : MonoBehaviour {
 		goal = false;
 		// Resetting these flags arms the next free kick for both sides.
 		FreeKickCheck.instance.Touched = false;
-		if (score1 < sXore) {
+		if (score1 < targetScore) {
 			puck.SetActive (true);
 		}
 	}
@@ -133,7 +133,7 @@ public class SoccerScoreAIScript : MonoBehaviour {
 
 	void setScore1text(){
 		this.Score1.GetComponent<Text>().text = ("Player1 : " + score1.ToString());
-		if(score1 >= sXore){
+		if(score1 >= targetScore){
 			winText.GetComponent<Text> ().text = "You\nWin!";
 			// A time scale of zero freezes physics and WaitForSeconds, so pending respawns stall
 			// while the game-over screen shows.

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using System.Collections;
 
 /// <summary>
-/// Goal trigger for the opponent's goals; it mirrors the player script, and reaching sXore ends the
+/// Goal trigger for the opponent's goals; it mirrors the player script, and reaching targetScore ends the
 /// match as a loss.
 /// </summary>
 public class SoccerScoreP1Script : MonoBehaviour {
@@ -14,7 +14,7 @@ public class SoccerScoreP1Script : MonoBehaviour {
 	public AudioClip goalSound6;
 	public GameObject ScoreAI, winText;
 	public int VibrationToggle;
-	public int sXore;
+	public int targetScore;
 	public GameObject GameOverscreen;
 	public string EnemyName;
 	// Use this for initialization
@@ -60,7 +60,7 @@ public class SoccerScoreP1Script : MonoBehaviour {
 		puck.transform.rotation = Quaternion.identity;
 		puck.rigidbody.velocity = Vector3.zero;
 		// Once the opponent reaches the target the ball is not reactivated.
-		if (score2 < sXore) {
+		if (score2 < targetScore) {
 			puck.SetActive (true);
 			PuckSoccerSound.instance.SoTestSfx = true;
 		}
@@ -72,7 +72,7 @@ public class SoccerScoreP1Script : MonoBehaviour {
 		puck2.transform.position = new Vector3 (0, 0.045f, -5.25f);
 		puck2.transform.rotation = Quaternion.identity;
 		puck2.rigidbody.velocity = Vector3.zero;
-		if (score2 < sXore) {
+		if (score2 < targetScore) {
 			puck2.SetActive (true);
 			PuckSoccerSound2.instance.SoTestSfx = true;
 		}
@@ -84,7 +84,7 @@ public class SoccerScoreP1Script : MonoBehaviour {
 		puck3.transform.position = new Vector3 (0, 0.045f, -5.25f);
 		puck3.transform.rotation = Quaternion.identity;
 		puck3.rigidbody.velocity = Vector3.zero;
-		if (score2 < sXore) {
+		if (score2 < targetScore) {
 			puck3.SetActive (true);
 			PuckSoccerSound3.instance.SoTestSfx = true;
 		}
@@ -92,7 +92,7 @@ public class SoccerScoreP1Script : MonoBehaviour {
 	
 	void setScore2text(){
 		this.ScoreAI.GetComponent<Text>().text = (EnemyName + " : " + score2.ToString());
-		if(score2 >= sXore){
+		if(score2 >= targetScore){
 			winText.GetComponent<Text> ().text = "You\nlose";
 			// Freezing time here stops the coroutines, so a respawn waiting out its 2 seconds
 			// never finishes.

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Goal trigger on the computer's side: every puck that hits it scores for the player, and reaching
-/// sXore ends the match as a win.
+/// targetScore ends the match as a win.
 /// </summary>
 public class SpaceScoreAIScript : MonoBehaviour
 {
@@ -21,7 +21,7 @@ public class SpaceScoreAIScript : MonoBehaviour
 	public GameObject winText;
 	public int VibrationToggle;
 	public int score1;
-	public int sXore;
+	public int targetScore;
 	public GameObject GameOverscreen;
 	public int Gamelevel;
 
@@ -79,7 +79,7 @@ public class SpaceScoreAIScript : MonoBehaviour
 
 			}
 
-			// The score is raised before the respawn coroutines start, so their score1 < sXore
+			// The score is raised before the respawn coroutines start, so their score1 < targetScore
 			// check already sees this goal.
 			score1++;
 			setScore1text();
@@ -121,7 +121,7 @@ public class SpaceScoreAIScript : MonoBehaviour
 		puck.transform.position = new Vector3 (0f, 0.045f, 5.25f); 
 		puck.transform.rotation = Quaternion.identity; 
 		puck.rigidbody.velocity = Vector3.zero;
-		if (score1 < sXore) {
+		if (score1 < targetScore) {
 			puck.SetActive (true);
 		}
 		
@@ -136,7 +136,7 @@ public class SpaceScoreAIScript : MonoBehaviour
 		puck2.transform.position = new Vector3 (0f, 0.045f, 5.25f); 
 		puck2.transform.rotation = Quaternion.identity; 
 		puck2.rigidbody.velocity = Vector3.zero;
-		if (score1 < sXore) {
+		if (score1 < targetScore) {
 			puck2.SetActive(true);
 		}
 	}
@@ -145,7 +145,7 @@ public class SpaceScoreAIScript : MonoBehaviour
 	public void setScore1text()
 	{
 		Score1.GetComponent<Text>().text = "Player1 : " + score1.ToString();
-		if (score1 >= sXore) {
+		if (score1 >= targetScore) {
 			winText.GetComponent<Text>().text = "You\nWin!";
 			Time.timeScale = 0;
 			GameOverscreen.SetActive(true);

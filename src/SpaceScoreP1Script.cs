@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine.UI;
 
 /// <summary>
-/// Goal trigger on the player's side: each puck counts for the opponent, and reaching sXore ends
+/// Goal trigger on the player's side: each puck counts for the opponent, and reaching targetScore ends
 /// the match as a loss.
 /// </summary>
 public class SpaceScoreP1Script : MonoBehaviour
@@ -20,7 +20,7 @@ public class SpaceScoreP1Script : MonoBehaviour
 	public int VibrationToggle;
 
 	public int score2;
-	public int sXore;
+	public int targetScore;
 	public GameObject GameOverscreen;
 	public string EnemyName;
 	public int Gamelevel;
@@ -94,7 +94,7 @@ public class SpaceScoreP1Script : MonoBehaviour
 		puck.transform.position = new Vector3 (0f, 0.045f, -5.25f); 
 		puck.transform.rotation = Quaternion.identity; 
 		puck.rigidbody.velocity = Vector3.zero;
-		if (score2 < sXore) {
+		if (score2 < targetScore) {
 			puck.SetActive (true);
 		}
 		
@@ -109,7 +109,7 @@ public class SpaceScoreP1Script : MonoBehaviour
 		puck2.transform.position = new Vector3 (0f, 0.045f, -5.25f); 
 		puck2.transform.rotation = Quaternion.identity; 
 		puck2.rigidbody.velocity = Vector3.zero;
-		if (score2 < sXore) {
+		if (score2 < targetScore) {
 			puck2.SetActive(true);
 		}
 	}
@@ -119,8 +119,8 @@ public class SpaceScoreP1Script : MonoBehaviour
 	public void setScore2text()
 	{
 		ScoreAI.GetComponent<Text>().text = EnemyName + " : " + score2.ToString();
-		// Uses >=, so a double increment on level 14 that jumps past sXore still ends the match.
-		if (score2 >= sXore) {
+		// Uses >=, so a double increment on level 14 that jumps past targetScore still ends the match.
+		if (score2 >= targetScore) {
 			winText.GetComponent<Text>().text = "You\nlose";
 			Time.timeScale = 0;
 			GameOverscreen.SetActive(true);

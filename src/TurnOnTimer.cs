@@ -132,8 +132,8 @@ public class TurnOnTimer : MonoBehaviour
 				theTimer.SetActive(false);
 				EgyptScoreP1Script.tableE1.score2=0;
 				EgyptScoreAIScript.tableE2.score1=0;
-				EgyptScoreP1Script.tableE1.sXore=1;
-				EgyptScoreAIScript.tableE2.sXore=2;
+				EgyptScoreP1Script.tableE1.targetScore=1;
+				EgyptScoreAIScript.tableE2.targetScore=2;
 				EgyptScoreAIScript.tableE2.Score1.GetComponent<UnityEngine.UI.Text>().text="Player 1 : -";
 				EgyptScoreP1Script.tableE1.ScoreAI.GetComponent<UnityEngine.UI.Text>().text="Ra : -";
 				phase1clear=true;

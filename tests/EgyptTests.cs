@@ -92,7 +92,7 @@ public class EgyptTests {
 	[Fact]
 	public void MissionNineNeedsAClean2To0Or4To0Or6To0() {
 		StartMission(9, 2);
-		Assert.Equal((4, 1), (EgyptScoreAIScript.tableE2.sXore, EgyptScoreP1Script.tableE1.sXore));
+		Assert.Equal((4, 1), (EgyptScoreAIScript.tableE2.targetScore, EgyptScoreP1Script.tableE1.targetScore));
 		Assert.Equal("Horus : 0", Text("ScoreAI"));
 		Goals("GoalAI", 3);
 		Goals("GoalP1", 1);
